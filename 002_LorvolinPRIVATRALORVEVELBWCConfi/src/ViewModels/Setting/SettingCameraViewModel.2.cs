@@ -1,0 +1,699 @@
+using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
+using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
+using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
+using Reactive.Bindings;
+using Reactive.Bindings.Extensions;
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using Unity;
+using Windows.UI.Xaml;
+
+namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
+{
+    partial class SettingCameraViewModel : Prism.Mvvm.BindableBase, IDisposable
+    {
+        public SettingCameraViewModel()
+        {
+            _disposables = new CompositeDisposable();
+
+            RecordingPreTimeList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Main169BitList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Main43BitList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Proxy169BitList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Proxy43BitList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Stream169BitList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Stream43BitList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Proxy169ResolutionList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Proxy43ResolutionList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Stream169ResolutionList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            Stream43ResolutionList = new ObservableCollection<SettingCameraComboBoxViewModel>();
+            OsdOfficer = new ReactiveProperty<int>();
+            OsdMax = new ReactiveProperty<int>();
+            RecordMode = new ReactiveProperty<int>();
+
+            _config = App.Container.Resolve<IBwc>("setting").Config;
+
+            // ############################################################################################
+            // アスペクト比
+            // ############################################################################################
+            ViewAspect = _config.Config2.StreamSettings.Aspect[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.value,
+                    x => int.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            // ############################################################################################
+            // カメラマイク
+            // ############################################################################################
+            ViewRecord = _config.Config2.StreamSettings.CameraIn[0].CamAudioIn.
+                ToReactivePropertyAsSynchronized(
+                    x => x.Record,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            // ############################################################################################
+            // ビューの表示制御
+            // ############################################################################################
+            VisibilityAspect169 = ViewAspect
+                .Select(content => content == 0 ? Visibility.Visible : Visibility.Collapsed)
+                .ToReadOnlyReactiveProperty()
+                .AddTo(_disposables);
+            VisibilityAspect43 = ViewAspect
+                .Select(content => content == 1 ? Visibility.Visible : Visibility.Collapsed)
+                .ToReadOnlyReactiveProperty()
+                .AddTo(_disposables);
+
+            // ############################################################################################
+            // OSD
+            // ############################################################################################
+            OsdDate = _config.Config2.StreamSettings.OSD[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.date,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            OsdOfficer.Value = GetOsdIndex();
+            OsdMax.Value = GetOsdMaxLetters();
+            // ############################################################################################
+            // OSD 文字数変更
+            // ############################################################################################
+            _osdCombine = OsdOfficer.CombineLatest(OsdMax, (osdOfficerValue, osdMaxValue) => new Tuple<int, int>(osdOfficerValue, osdMaxValue)).
+                                ToReadOnlyReactiveProperty().
+                                AddTo(_disposables);
+            _osdCombine.Subscribe(valueTupleObj =>
+            {
+                string editText = string.Empty;
+                string letters = string.Format("{0}", valueTupleObj.Item1);
+
+                if (letters.Length > valueTupleObj.Item2)
+                {
+                    editText = letters.Substring(letters.Length - valueTupleObj.Item2);
+                }
+                else
+                {
+                    editText = letters;
+                }
+
+                if (OsdOfficer.Value != int.Parse(editText))
+                {
+                    OsdOfficer.Value = int.Parse(editText);
+                }
+            })
+           .AddTo(_disposables);
+
+            IsOfficerOsd = OsdOfficer
+               .Select(hour => IsChangeOfficerOsd(hour))
+               .ToReadOnlyReactiveProperty()
+               .AddTo(_disposables);
+
+            // ############################################################################################
+            // 録画モード
+            // ############################################################################################
+            RecordMode = _config.Config2.RecordingSettings.
+                ToReactivePropertyAsSynchronized(
+                    x => x.RecordingMode,
+                    x => int.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            RecordModeEvent = RecordMode
+                .Select(content => content == 0 ? true : false)
+                .ToReadOnlyReactiveProperty()
+                .AddTo(_disposables);
+
+            // ############################################################################################
+            // 録画継続時間
+            // ############################################################################################
+            RecordTime = _config.Config2.RecordingSettings.
+                ToReactivePropertyAsSynchronized(
+                    x => x.RecContinueTime,
+                    x => int.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            // ############################################################################################
+            // プリレック
+            // ############################################################################################
+            RecordPreVideo = _config.Config2.RecordingSettings.PreRec.
+                ToReactivePropertyAsSynchronized(
+                    x => x.video,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            RecordPreAudio = _config.Config2.RecordingSettings.PreRec.
+                ToReactivePropertyAsSynchronized(
+                    x => x.audio,
+                    x => Convert.ToBoolean(x),
+                    x => Convert.ToInt32(x)).
+                AddTo(_disposables);
+
+            RecordPreVideo.Subscribe( value =>
+            {
+                if(value > 0)
+                {
+                    if((!RecordPreAudio.Value) &&
+                       (!ViewRecord.Value))
+                    {
+                        RecordPreAudio.Value = true;
+                    }
+                }
+            }).AddTo(_disposables);
+
+            // ############################################################################################
+            // 記録開始条件
+            // ############################################################################################
+            RecordPower = _config.Config2.RecordingSettings.StartRecording.
+                ToReactivePropertyAsSynchronized(
+                    x => x.PowerDisconnection,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            RecordVoice = _config.Config2.RecordingSettings.
+                ToReactivePropertyAsSynchronized(
+                    x => x.VoiceRecognition,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            RecordGain = _config.Config2.RecordingSettings.
+                ToReactivePropertyAsSynchronized(
+                    x => x.AudioGain,
+                    x => int.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            // ############################################################################################
+            // 風音カット
+            // ############################################################################################
+            _wind = _config.Config2.RecordingSettings.NoiseFilter.AudioWindFilter.
+                ToReactivePropertyAsSynchronized(
+                    x => x.value,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            _windFrequency = _config.Config2.RecordingSettings.NoiseFilter.AudioWindFilter.
+               ToReactivePropertyAsSynchronized(
+                   x => x.CutOffFrequency,
+                   x => x,
+                   x => x).
+               AddTo(_disposables);
+
+            RecordWind = _wind.CombineLatest(_windFrequency,
+                (windValue, windFrequencyValue) =>
+                {
+                    return windValue ? windFrequencyValue : 0;
+                }).
+                               ToReactiveProperty().
+                               AddTo(_disposables);
+            RecordWind.Subscribe((wind) =>
+            {
+                Log.Debug($"record wind filer {wind}");
+                _windFrequency.Value = wind;
+            }).
+            AddTo(_disposables);
+
+            // ############################################################################################
+            // 本線解像度・画質
+            // ############################################################################################
+            Main169Resolution = _config.Config2.StreamSettings.Recording[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.resolution,
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                AddTo(_disposables);
+
+            Main169Bit = _config.Config2.StreamSettings.Recording[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.bps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            Main169Encord = _config.Config2.StreamSettings.Recording[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.VideoEncoding,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            Main43Resolution = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.resolution,
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                AddTo(_disposables);
+
+            Main43Bit = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.bps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            Main43Encord = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.VideoEncoding,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            // ############################################################################################
+            // プロキシ解像度・画質
+            // ############################################################################################
+            Proxy169Save = _config.Config2.StreamSettings.Proxy[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.sw,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            Proxy169Resolution = _config.Config2.StreamSettings.Proxy[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.resolution,
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                AddTo(_disposables);
+
+            Proxy169Bit = _config.Config2.StreamSettings.Proxy[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.bps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            Proxy169Frame = _config.Config2.StreamSettings.Proxy[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.fps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            Proxy169Encord = _config.Config2.StreamSettings.Proxy[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.VideoEncoding,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            Proxy43Save = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.sw,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            Proxy43Resolution = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.resolution,
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                AddTo(_disposables);
+
+            Proxy43Bit = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.bps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            Proxy43Frame = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.fps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            Proxy43Encord = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.VideoEncoding,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            // ############################################################################################
+            // ストリーム転送
+            // ############################################################################################
+            StreamStreaming169 = _config.Config2.StreamSettings.Streaming[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.sw,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+            StreamStreaming43 = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.sw,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            StreamStreaming = ViewAspect.CombineLatest(StreamStreaming169,StreamStreaming43,
+                (aspectValue, stream169,stream43) => aspectValue == 0 ? stream169 : stream43 ).
+                               ToReactiveProperty().
+                               AddTo(_disposables);
+            // ############################################################################################
+            // マイク転送
+            // ############################################################################################
+            StreamStreaming.Subscribe(streamBoolean =>
+            {
+                if((streamBoolean)&&
+                   (!StreamAudio.Value))
+                {
+                    StreamAudio.Value = true;
+                }
+            })
+            .AddTo(_disposables);
+
+            StreamAudio = _config.Config2.StreamSettings.CameraIn[0].CamAudioIn.
+                ToReactivePropertyAsSynchronized(
+                    x => x.Stream,
+                    x => Convert.ToBoolean(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            Stream169Resolution = _config.Config2.StreamSettings.Streaming[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.resolution,
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                AddTo(_disposables);
+
+            Stream169Bit = _config.Config2.StreamSettings.Streaming[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.bps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+            Stream169Frame = _config.Config2.StreamSettings.Streaming[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.fps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+            Stream169Encord = _config.Config2.StreamSettings.Streaming[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.VideoEncoding,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            // ############################################################################################
+            // ストリーム転送解像度・画質
+            // ############################################################################################
+            Stream43Resolution = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.resolution,
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                AddTo(_disposables);
+
+            Stream43Bit = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.bps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+            
+            Stream43Frame = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.fps,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+            
+            Stream43Encord = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.VideoEncoding,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            // ############################################################################################
+            // カメラセンサー
+            // ############################################################################################
+            CameraAgc = _config.Config2.CameraSettings.CH[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.AGC,
+                    x => int.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            CameraBlack = _config.Config2.CameraSettings.CH[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.BlackStretch,
+                    x => bool.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            CameraDayNight = _config.Config2.CameraSettings.CH[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.DayNight,
+                    x => int.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            CameraSharpness = _config.Config2.CameraSettings.CH[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.Sharpness,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+           CameraBrightness = _config.Config2.CameraSettings.CH[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.Brightness,
+                    x => x,
+                    x => x).
+                AddTo(_disposables);
+
+            CameraImageStabilization = _config.Config2.CameraSettings.CH[0].
+                ToReactivePropertyAsSynchronized(
+                    x => x.ImageStabilization,
+                    x => int.Parse(x),
+                    x => x.ToString()).
+                AddTo(_disposables);
+
+            // 録画プリタイム
+            foreach (int item in RecordingSettingsElement.PreRecElement.secondList)
+            {
+                var emphasis = string.Empty;
+                if(item == 30)
+                {
+                    emphasis = " *";
+                }
+
+                RecordingPreTimeList.Add(new SettingCameraComboBoxViewModel($"{string.Format("SETTING_CAMERA_RECORD_PREVIDEO_{0}",item).ToLocalized()}{emphasis}", item));
+            }
+            // 本線Bit
+            foreach (int item in StreamSettingsElement.RecordingElement.bpsList)
+            {
+                var emphasis = string.Empty;
+                if (item == 4096)
+                {
+                    emphasis = " *";
+                }
+
+                Main169BitList.Add(new SettingCameraComboBoxViewModel($"{string.Format("SETTING_CAMERA_BIT_{0}", item).ToLocalized()}{emphasis}", item));
+            }
+            // スタンダード本線Bit
+            foreach (int item in StreamSettingsElement.RecordingStdElement.bpsList)
+            {
+                var emphasis = string.Empty;
+                if (item == 6144)
+                {
+                    emphasis = " *";
+                }
+
+                Main43BitList.Add(new SettingCameraComboBoxViewModel($"{string.Format("SETTING_CAMERA_BIT_{0}", item).ToLocalized()}{emphasis}", item));
+            }
+            // プロキシBit
+            foreach (int item in StreamSettingsElement.ProxyElement.bpsList)
+            {
+                var emphasis = string.Empty;
+                if (item == 1024)
+                {
+                    emphasis = " *";
+                }
+
+                Proxy169BitList.Add(new SettingCameraComboBoxViewModel($"{string.Format("SETTING_CAMERA_BIT_{0}", item).ToLocalized()}{emphasis}", item));
+            }
+            // スタンダードプロキシBit
+            foreach (int item in StreamSettingsElement.ProxyStdElement.bpsList)
+            {
+                var emphasis = string.Empty;
+                if (item == 1024)
+                {
+                    emphasis = " *";
+                }
+
+                Proxy43BitList.Add(new SettingCameraComboBoxViewModel($"{string.Format("SETTING_CAMERA_BIT_{0}", item).ToLocalized()}{emphasis}", item));
+            }
+            // ストリーミングBit
+            foreach (int item in StreamSettingsElement.StreamingElement.bpsList)
+            {
+                var emphasis = string.Empty;
+                if (item == 1024)
+                {
+                    emphasis = " *";
+                }
+
+                Stream169BitList.Add(new SettingCameraComboBoxViewModel($"{string.Format("SETTING_CAMERA_BIT_{0}", item).ToLocalized()}{emphasis}", item));
+            }
+            // スタンダードストリーミングBit
+            foreach (int item in StreamSettingsElement.StreamingStdElement.bpsList)
+            {
+                var emphasis = string.Empty;
+                if (item == 1024)
+                {
+                    emphasis = " *";
+                }
+
+                Stream43BitList.Add(new SettingCameraComboBoxViewModel($"{string.Format("SETTING_CAMERA_BIT_{0}", item).ToLocalized()}{emphasis}", item));
+            }
+            foreach (string str in StreamSettingsElement.ProxyElement.resolutionList)
+            {
+                var emphasis = string.Empty;
+                if (str.Equals("640x360"))
+                {
+                    emphasis = " *";
+                }
+
+                Proxy169ResolutionList.Add(new SettingCameraComboBoxViewModel($"{str}{emphasis}", str.Count()));
+
+            }
+            foreach (string str in StreamSettingsElement.ProxyStdElement.resolutionList)
+            {
+                var emphasis = string.Empty;
+                if (str.Equals("640x480"))
+                {
+                    emphasis = " *";
+                }
+
+                Proxy43ResolutionList.Add(new SettingCameraComboBoxViewModel($"{str}{emphasis}", str.Count()));
+            }
+
+            foreach (string str in StreamSettingsElement.StreamingElement.resolutionList)
+            {
+                var emphasis = string.Empty;
+                if (str.Equals("640x360"))
+                {
+                    emphasis = " *";
+                }
+                Stream169ResolutionList.Add(new SettingCameraComboBoxViewModel($"{str}{emphasis}", str.Count()));
+            }
+
+            foreach (string str in StreamSettingsElement.StreamingStdElement.resolutionList)
+            {
+                var emphasis = string.Empty;
+                if (str.Equals("640x480"))
+                {
+                    emphasis = " *";
+                }
+                Stream43ResolutionList.Add(new SettingCameraComboBoxViewModel($"{str}{emphasis}", str.Count()));
+            }
+
+            // ############################################################################################
+            // RxProperty 統合
+            // ############################################################################################
+            Main169Bit.
+                CombineLatest(Main43Bit, VisibilityAspect169, (bit169Value, bit43Value, visibilityValue) =>
+                {
+                    return visibilityValue == Visibility.Visible ? bit169Value : bit43Value;
+                }
+                ).Subscribe(bitValue =>
+                {
+                    RecordBitChange(bitValue);
+                })
+                .AddTo(_disposables);
+
+            // ############################################################################################
+            // 録画モードでプリタイム時間が30の場合のみ録画プリイベント送信
+            // ############################################################################################
+            RecordPreVideo.Subscribe(video =>
+            {
+                RecordPreVideoTimeChange(video);
+            })
+            .AddTo(_disposables);
+
+            Main169Encord.
+            CombineLatest(Main169Resolution, (encordValue, resolutionValue) =>
+            {
+                return new Tuple<int, int>(encordValue, resolutionValue);
+            }
+            ).Subscribe(valueTuple =>
+            {
+                BitChangeMain169(valueTuple.Item1, valueTuple.Item2);
+            })
+            .AddTo(_disposables);
+
+            // ############################################################################################
+            // CombineLatest can send the caller if the value is the same as the old value, so the other side must be changed
+            // ############################################################################################
+            Main43Encord.
+                CombineLatest(Main43Resolution, (encordValue, resolutionValue) =>
+                {
+                    return new Tuple<int, int>(encordValue, resolutionValue);
+                }
+                ).Subscribe(valueTuple =>
+                {
+                    BitChangeMain43(valueTuple.Item1, valueTuple.Item2);
+                })
+                .AddTo(_disposables);
+
+            Proxy169Encord.
+                CombineLatest(Proxy169Resolution, (encordValue, resolutionValue) =>
+                {
+                    return new Tuple<int, int>(encordValue, resolutionValue);
+                }
+                ).Subscribe(valueTuple =>
+                {
+                    BitChangeProxy169(valueTuple.Item1, valueTuple.Item2);
+                })
+                .AddTo(_disposables);
+
+            Proxy43Encord.
+                CombineLatest(Proxy43Resolution, (encordValue, resolutionValue) =>
+                {
+                    return new Tuple<int, int>(encordValue, resolutionValue);
+                }
+                ).Subscribe(valueTuple =>
+                {
+                    BitChangeProxy43(valueTuple.Item1, valueTuple.Item2);
+                })
+                .AddTo(_disposables);
+
+            Stream169Encord.
+                CombineLatest(Stream169Resolution, (encordValue, resolutionValue) =>
+                {
+                    return new Tuple<int, int>(encordValue, resolutionValue);
+                }
+                ).Subscribe(valueTuple =>
+                {
+                    BitChangeStream169(valueTuple.Item1, valueTuple.Item2);
+                })
+                .AddTo(_disposables);
+
+            Stream43Encord.
+                CombineLatest(Stream43Resolution, (encordValue, resolutionValue) =>
+                {
+                    return new Tuple<int, int>(encordValue, resolutionValue);
+                }
+                ).Subscribe(valueTuple =>
+                {
+                    BitChangeStream43(valueTuple.Item1, valueTuple.Item2);
+                })
+                .AddTo(_disposables);
+
+            RegisterChangedValue();
+        }
+    }
+}
