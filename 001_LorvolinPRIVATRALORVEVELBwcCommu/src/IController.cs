@@ -86,5 +86,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BwcCommunicationLibrary
         /// </summary>
         Task<string> GetLicense(CancellationToken token);
         Task<bool> ConfigUpdate(CancellationToken token);
+        /// <summary>
+        /// Cancelで終了したtaskのリソースを解放する
+        /// </summary>
+        void CanceledTask();
     }
 }

@@ -1,0 +1,52 @@
+// Stand-in for Windows.Foundation's async types and the System.WindowsRuntimeSystemExtensions bridge
+// (AsTask, GetAwaiter). Each wraps a System.Threading.Tasks.Task.
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
+using Windows.Foundation;
+
+namespace Windows.Foundation
+{
+    public interface IAsyncAction
+    {
+        Task Task { get; }
+    }
+
+    public interface IAsyncOperation<TResult>
+    {
+        Task<TResult> Task { get; }
+    }
+
+    internal sealed class AsyncAction : IAsyncAction
+    {
+        public AsyncAction(Task task) { Task = task; }
+        public Task Task { get; }
+    }
+
+    internal sealed class AsyncOperation<TResult> : IAsyncOperation<TResult>
+    {
+        public AsyncOperation(Task<TResult> task) { Task = task; }
+        public Task<TResult> Task { get; }
+    }
+
+    internal static class Async
+    {
+        public static IAsyncAction Run(Func<Task> body) => new AsyncAction(body());
+        public static IAsyncOperation<T> Run<T>(Func<Task<T>> body) => new AsyncOperation<T>(body());
+        public static IAsyncOperation<T> From<T>(T value) => new AsyncOperation<T>(System.Threading.Tasks.Task.FromResult(value));
+    }
+}
+
+namespace System
+{
+    public static class WindowsRuntimeSystemExtensions
+    {
+        public static Task AsTask(this IAsyncAction source) => source.Task;
+        public static Task AsTask(this IAsyncAction source, CancellationToken token) => source.Task.WaitAsync(token);
+        public static Task<T> AsTask<T>(this IAsyncOperation<T> source) => source.Task;
+        public static Task<T> AsTask<T>(this IAsyncOperation<T> source, CancellationToken token) => source.Task.WaitAsync(token);
+        public static TaskAwaiter GetAwaiter(this IAsyncAction source) => source.Task.GetAwaiter();
+        public static TaskAwaiter<T> GetAwaiter<T>(this IAsyncOperation<T> source) => source.Task.GetAwaiter();
+    }
+}
