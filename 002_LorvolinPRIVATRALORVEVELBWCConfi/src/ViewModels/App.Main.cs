@@ -8,7 +8,6 @@
  */
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Resources;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels;
 using Prism.Mvvm;
 using Reactive.Bindings;
@@ -22,7 +21,6 @@ using System.Threading.Tasks;
 using System.Reactive.Disposables;
 using Windows.UI.Popups;
 using System.Linq;
-using UdeApiInterfaceLibrary;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels
 {
@@ -99,8 +97,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels
                 try
                 {
                     var bwc = _factory.CreateBwcDummy();
-                    // A setting string that names no BwcModel member falls back to IrL58G.
-                    bwc.Config.Model = Enum.TryParse<Helpers.Define.BwcModel>(_setting.ConfigModel, out var bwcMode) ? bwcMode : Helpers.Define.BwcModel.IrL58G;
+                    // A setting string that names no BwcModel member falls back to WV_BWC4000, the setting's default.
+                    bwc.Config.Model = Enum.TryParse<Helpers.Define.BwcModel>(_setting.ConfigModel, out var bwcMode) ? bwcMode : Helpers.Define.BwcModel.WV_BWC4000;
                     // The model is set before the defaults are applied, and the dummy camera then
                     // opens in the setting view.
                     await bwc.Config.SetDefault();

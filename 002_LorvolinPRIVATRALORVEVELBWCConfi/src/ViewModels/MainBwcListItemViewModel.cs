@@ -254,7 +254,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels
                         // error message instead of the dialog.
                         await _viewService.ExecuteWithProgressRing(async () =>
                         {
-                            result = await Bwc.UpdateListData().ConfigureAwait(false);
+                            result = await Bwc.UpdateListData(CancellationToken.None, false).ConfigureAwait(false);
                         }).ConfigureAwait(false);
                         if (result)
                         {

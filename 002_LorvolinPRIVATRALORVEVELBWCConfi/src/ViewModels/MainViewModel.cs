@@ -6,9 +6,7 @@
  * bar, and always restores the screen afterwards. Subscriptions from the constructor are held in
  * _disposables until Dispose or the finalizer releases them.
  */
-using Microsoft.Toolkit.Uwp.UI.Controls;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Utility;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using System;
@@ -152,7 +150,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels
                 // Disabling the command before awaiting cancelEvent makes later presses during
                 // cancellation do nothing.
                 ProgressBarCancelAccept.Value = false;
-                await cancelEvent?.Invoke();
+                await (cancelEvent?.Invoke() ?? Task.CompletedTask);
             });
 
 

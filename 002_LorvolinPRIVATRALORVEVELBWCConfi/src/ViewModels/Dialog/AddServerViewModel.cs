@@ -21,7 +21,6 @@ using Windows.Storage;
 using Windows.UI.Xaml;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views;
 using Lorvolin.PRIVATRA.LORVEVEL.UdeApiInterfaceLibrary;
 using Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary;
 using Prism.Mvvm;
@@ -306,7 +305,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
                 {
                     try
                     {
-                        IStorageFile file = await _viewService.OpenFile(fileTypes: ".config");
+                        IStorageFile file = await _viewService.OpenFile(null, ".config");
                         // Only a file with exactly this name is accepted. Any other choice, or
                         // cancelling the picker (null), leaves the previous file in place, so the
                         // add button's state does not change.
@@ -510,7 +509,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
 
             if (isSuccess)
             {
-                bool isConnect = await _uems.Connect(true);
+                bool isConnect = await _uems.Connect(true, CancellationToken.None);
 
                 if (isConnect)
                 {
@@ -555,7 +554,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
         {
             // Follows the same flow as AddUems but has no config-file step, because the address
             // and BoArea are always entered by hand.
-            bool isConnect = await _ude.Connect(true);
+            bool isConnect = await _ude.Connect(true, CancellationToken.None);
 
             if (isConnect)
             {

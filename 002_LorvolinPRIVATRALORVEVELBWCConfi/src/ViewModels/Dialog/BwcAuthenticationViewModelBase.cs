@@ -8,9 +8,6 @@
  */
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Enums;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Grasp;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.View;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;

@@ -125,7 +125,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
             SetEnable = CanOperated.CombineLatest(Id.ObserveHasErrors, Password.ObserveHasErrors, ConfirmCheck.ObserveHasErrors, (canOperated, idError, passwordError, confirmError) => canOperated && !idError && !passwordError && !confirmError)
                             .ToReadOnlyReactiveProperty()
                             .AddTo(_disposables);
-            SetCommand = new[] { Id.ObserveHasErrors, Password.ObserveHasErrors, Confirm.ObserveHasErrors, }.CombineLatest(x => x.All(y => !y)) .ToReactiveCommand().AddTo(_disposables);
+            SetCommand = new[] { Id.ObserveHasErrors, Password.ObserveHasErrors, ConfirmCheck.ObserveHasErrors, }.CombineLatest(x => x.All(y => !y)) .ToReactiveCommand().AddTo(_disposables);
             // The order matters: the busy state is set first, then the apply is awaited, and
             // completedEvent runs only if the apply did not throw.
             SetCommand.Subscribe(async _ =>

@@ -18,13 +18,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Unity;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Settings;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Interfaces;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Security;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Validation;
 using System.ComponentModel.DataAnnotations;
-using Reactive.Bindings.ObjectExtensions;
 using Windows.UI.Xaml;
 #pragma warning disable IDE0090 // 'new(...)' の簡素化 (可能な場合)
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
@@ -157,12 +153,12 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
                         .AddTo(_disposables);
 
             // The command's own can-execute state is derived from the error states of Id, Password
-            // and Confirm.
+            // and ConfirmCheck (the password/confirmation match).
             SetCommand = new[]
                         {
                             Id.ObserveHasErrors,
                             Password.ObserveHasErrors,
-                            Confirm.ObserveHasErrors
+                            ConfirmCheck.ObserveHasErrors
                         }
                         .CombineLatest(x => x.All(y => !y))
                         .ToReactiveCommand().AddTo(_disposables);

@@ -8,7 +8,7 @@
  */
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Validation;
 using Prism.Mvvm;
 using Reactive.Bindings;
@@ -115,7 +115,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
                     if (IPAddress.TryParse(besip.Start, out var _))
                     {
                         besip.resolver = "OFF";
-                        if (EndAddress.Value == "")
+                        if (string.IsNullOrEmpty(EndAddress.Value))
                         {
                             besip.End = IPAddress.Parse(besip.Start).GetAddressBytes().Last().ToString();
                         }

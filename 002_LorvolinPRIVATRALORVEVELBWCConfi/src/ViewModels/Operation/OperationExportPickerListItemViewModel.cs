@@ -19,7 +19,7 @@ using System.Threading;
 using Unity;
 using Windows.UI;
 using Windows.UI.Text;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
 {
@@ -100,7 +100,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
             Selected = ev
                 .ToReactivePropertyAsSynchronized(
                     b => b.Selected,
-                    x => x,
+                    (bool x) => x,
                     x => x,
                     ReactivePropertyMode.DistinctUntilChanged | ReactivePropertyMode.RaiseLatestValueOnSubscribe)
                 .AddTo(_disposables);

@@ -9,8 +9,6 @@
  */
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Common;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Common;
 
 using Prism.Commands;
 using Prism.Mvvm;

@@ -6,8 +6,6 @@
  * the selection state drive both the export command's enabled state and the error text. Browsing
  * and exporting share one non-blocking gate, so only one of them runs at a time.
  */
-using Microsoft.Toolkit.Uwp.UI.Controls;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Common;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
@@ -301,8 +299,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
             await this._bwcManager.BwcOperationExport(async () => 
             {
               return await this._viewService.ShowMessageDialog("OPERATION_EXPORT_OVERWRITE".ToLocalized(), "COMMON_YES".ToLocalized(), "COMMON_NO".ToLocalized());
-            }, progress);
-          }, cancel: () => {
+            }, progress, true);
+          }, cancelEvent: () => {
             // Cancel only signals the manager and returns at once. The running export is expected
             // to end from within BwcOperationExport.
             this._bwcManager.BwcOperationCancel();

@@ -184,7 +184,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
               // the settings.
               if (_server.Interface.IsConnected)
                 _server.Interface.Disconnect();
-              else if (!await _server.Interface.Connect(true))
+              else if (!await _server.Interface.Connect(true, CancellationToken.None))
                 await _viewService.ShowMessageDialog("ADDSERVER_ERROR_CHECK".ToLocalized());
             });
           }

@@ -71,6 +71,22 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
         }
 
         /// <summary>
+        /// 解像度文字列を解像度リストのインデックスに変換する
+        /// </summary>
+        public static int ResolutionIntValue(string resolution, string[] resolutionList)
+        {
+            return System.Array.IndexOf(resolutionList, resolution);
+        }
+
+        /// <summary>
+        /// 解像度リストのインデックスを解像度文字列に変換する
+        /// </summary>
+        public static string ResolutionValue(int index, string[] resolutionList)
+        {
+            return index >= 0 && index < resolutionList.Length ? resolutionList[index] : null;
+        }
+
+        /// <summary>
         /// [Destructor] 撮影条件選択用ComboBox
         /// </summary>
         ~SettingCameraComboBoxViewModel()

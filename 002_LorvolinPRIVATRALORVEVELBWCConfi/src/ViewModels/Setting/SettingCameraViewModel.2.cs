@@ -1,6 +1,6 @@
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using System;
@@ -141,11 +141,12 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // ############################################################################################
             // プリレック
             // ############################################################################################
+            // 画面は一覧のインデックス、設定ファイルは値を持つため、一覧で変換する
             RecordPreVideo = _config.Config2.RecordingSettings.PreRec.
                 ToReactivePropertyAsSynchronized(
                     x => x.video,
-                    x => x,
-                    x => x).
+                    x => RecordingSettingsElement.PreRecElement.secondList.IndexOf(x),
+                    x => RecordingSettingsElement.PreRecElement.secondList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             RecordPreAudio = _config.Config2.RecordingSettings.PreRec.
@@ -204,8 +205,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             _windFrequency = _config.Config2.RecordingSettings.NoiseFilter.AudioWindFilter.
                ToReactivePropertyAsSynchronized(
                    x => x.CutOffFrequency,
-                   x => x,
-                   x => x).
+                   x => RecordingSettingsElement.NoiseFilterElement.AudioWindFilterElement.CutOffFrequencyList.IndexOf(x),
+                   x => RecordingSettingsElement.NoiseFilterElement.AudioWindFilterElement.CutOffFrequencyList.ElementAtOrDefault(x)).
                AddTo(_disposables);
 
             RecordWind = _wind.CombineLatest(_windFrequency,
@@ -217,7 +218,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                                AddTo(_disposables);
             RecordWind.Subscribe((wind) =>
             {
-                Log.Debug($"record wind filer {wind}");
+                AppLogger.Debug($"record wind filer {wind}");
                 _windFrequency.Value = wind;
             }).
             AddTo(_disposables);
@@ -228,42 +229,42 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Main169Resolution = _config.Config2.StreamSettings.Recording[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.RecordingElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.RecordingElement.resolutionList)).
                 AddTo(_disposables);
 
             Main169Bit = _config.Config2.StreamSettings.Recording[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.RecordingElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.RecordingElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Main169Encord = _config.Config2.StreamSettings.Recording[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
             Main43Resolution = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.RecordingStdElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.RecordingStdElement.resolutionList)).
                 AddTo(_disposables);
 
             Main43Bit = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.RecordingStdElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.RecordingStdElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Main43Encord = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -280,28 +281,28 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Proxy169Resolution = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.ProxyElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.ProxyElement.resolutionList)).
                 AddTo(_disposables);
 
             Proxy169Bit = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.ProxyElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.ProxyElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Proxy169Frame = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.fps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.ProxyElement.fpsList.IndexOf(x),
+                    x => StreamSettingsElement.ProxyElement.fpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Proxy169Encord = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -315,28 +316,28 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Proxy43Resolution = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.ProxyStdElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.ProxyStdElement.resolutionList)).
                 AddTo(_disposables);
 
             Proxy43Bit = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.ProxyStdElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.ProxyStdElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Proxy43Frame = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.fps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.ProxyStdElement.fpsList.IndexOf(x),
+                    x => StreamSettingsElement.ProxyStdElement.fpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Proxy43Encord = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -383,26 +384,26 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Stream169Resolution = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.StreamingElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.StreamingElement.resolutionList)).
                 AddTo(_disposables);
 
             Stream169Bit = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.StreamingElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.StreamingElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
             Stream169Frame = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.fps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.StreamingElement.fpsList.IndexOf(x),
+                    x => StreamSettingsElement.StreamingElement.fpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
             Stream169Encord = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -412,28 +413,28 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Stream43Resolution = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.StreamingStdElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.StreamingStdElement.resolutionList)).
                 AddTo(_disposables);
 
             Stream43Bit = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.StreamingStdElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.StreamingStdElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
             
             Stream43Frame = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.fps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.StreamingStdElement.fpsList.IndexOf(x),
+                    x => StreamSettingsElement.StreamingStdElement.fpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
             
             Stream43Encord = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -464,15 +465,15 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             CameraSharpness = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.Sharpness,
-                    x => x,
-                    x => x).
+                    x => CameraSettingsElement.CHElement.SharpnessList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.SharpnessList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
            CameraBrightness = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.Brightness,
-                    x => x,
-                    x => x).
+                    x => CameraSettingsElement.CHElement.BrightnessList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.BrightnessList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             CameraImageStabilization = _config.Config2.CameraSettings.CH[0].
@@ -607,11 +608,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Main169Bit.
                 CombineLatest(Main43Bit, VisibilityAspect169, (bit169Value, bit43Value, visibilityValue) =>
                 {
-                    return visibilityValue == Visibility.Visible ? bit169Value : bit43Value;
+                    // インデックスをビットレート値に変換して渡す
+                    return visibilityValue == Visibility.Visible
+                        ? StreamSettingsElement.RecordingElement.bpsList.ElementAtOrDefault(bit169Value)
+                        : StreamSettingsElement.RecordingStdElement.bpsList.ElementAtOrDefault(bit43Value);
                 }
                 ).Subscribe(bitValue =>
                 {
-                    RecordBitChange(bitValue);
+                    UpdateRecordPreVideo(bitValue);
                 })
                 .AddTo(_disposables);
 
@@ -620,7 +624,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // ############################################################################################
             RecordPreVideo.Subscribe(video =>
             {
-                RecordPreVideoTimeChange(video);
+                UpdateMain169Bit(video);
             })
             .AddTo(_disposables);
 
@@ -631,7 +635,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             }
             ).Subscribe(valueTuple =>
             {
-                BitChangeMain169(valueTuple.Item1, valueTuple.Item2);
+                UpdateMain169(valueTuple);
             })
             .AddTo(_disposables);
 
@@ -645,7 +649,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeMain43(valueTuple.Item1, valueTuple.Item2);
+                    UpdateMain43(valueTuple);
                 })
                 .AddTo(_disposables);
 
@@ -656,7 +660,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeProxy169(valueTuple.Item1, valueTuple.Item2);
+                    UpdateProxy169(valueTuple);
                 })
                 .AddTo(_disposables);
 
@@ -667,7 +671,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeProxy43(valueTuple.Item1, valueTuple.Item2);
+                    UpdateProxy43(valueTuple);
                 })
                 .AddTo(_disposables);
 
@@ -678,7 +682,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeStream169(valueTuple.Item1, valueTuple.Item2);
+                    UpdateStream169(valueTuple);
                 })
                 .AddTo(_disposables);
 
@@ -689,7 +693,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeStream43(valueTuple.Item1, valueTuple.Item2);
+                    UpdateStream43(valueTuple);
                 })
                 .AddTo(_disposables);
 

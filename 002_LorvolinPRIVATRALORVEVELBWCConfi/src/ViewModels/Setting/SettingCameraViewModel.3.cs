@@ -5,9 +5,7 @@ using System.Data;
 using System.Linq;
 using Windows.UI.Xaml;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Resources;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
 using Prism.Mvvm;
 using Reactive.Bindings;
 
@@ -132,6 +130,17 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             }
 
             OsdMax.Value = GetOsdMaxLetters();
+        }
+
+        /// <summary>
+        /// 警察官IDを含むOSD項目か判定する処理
+        /// </summary>
+        /// <param name="index">OptionOSDsListのインデックス</param>
+        /// <returns></returns>
+        private bool IsChangeOfficerOsd(int index)
+        {
+            var item = StreamSettingsElement.OSDElement.OptionOSDsList.ElementAtOrDefault(index);
+            return item != null && item.Contains(Define.SETOSDITEM_OFFICER);
         }
 
         /// <summary>

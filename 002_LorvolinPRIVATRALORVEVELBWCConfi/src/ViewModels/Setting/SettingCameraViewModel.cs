@@ -8,7 +8,6 @@
  * RegisterChangedValue runs, and disposing _disposables ends all change logging at once.
  */
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Resources;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
@@ -20,7 +19,6 @@ using System.Reactive.Linq;
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
 {
     using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
-    using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.DefineByRx;
     using UIXaml = Windows.UI.Xaml;
 
     /// <summary>

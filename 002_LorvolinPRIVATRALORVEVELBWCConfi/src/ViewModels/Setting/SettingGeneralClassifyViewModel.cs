@@ -11,7 +11,7 @@ using System.Linq;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2.RecordingSettingsElement.ClassifyElement;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2.RecordingSettingsElement.ClassifyElement;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;

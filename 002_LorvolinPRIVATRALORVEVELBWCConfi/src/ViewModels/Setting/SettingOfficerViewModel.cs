@@ -272,7 +272,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                     .AddTo(_disposables);
 
             OfficerFirst =
-                _config.Config0.LoginInfo.Login.Officers.Officer.ToReactivePropertyAsSynchronized(x => x.First, ReactivePropertyMode.RaiseLatestValueOnSubscribe, convertOnError: true)
+                _config.Config0.LoginInfo.Login.Officers.Officer.ToReactivePropertyAsSynchronized(x => x.First, ReactivePropertyMode.RaiseLatestValueOnSubscribe, ignoreValidationErrorValue: true)
                     .SetValidateAttribute(() => OfficerFirst)
                     .AddTo(_disposables);
 
@@ -284,7 +284,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                     .AddTo(_disposables);
 
             OfficerMiddle =
-                _config.Config0.LoginInfo.Login.Officers.Officer.ToReactivePropertyAsSynchronized(x => x.Middle, ReactivePropertyMode.RaiseLatestValueOnSubscribe, convertOnError: true)
+                _config.Config0.LoginInfo.Login.Officers.Officer.ToReactivePropertyAsSynchronized(x => x.Middle, ReactivePropertyMode.RaiseLatestValueOnSubscribe, ignoreValidationErrorValue: true)
                     .SetValidateAttribute(() => OfficerMiddle)
                     .AddTo(_disposables);
 
@@ -296,7 +296,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                     .AddTo(_disposables);
 
             OfficerLast =
-                _config.Config0.LoginInfo.Login.Officers.Officer.ToReactivePropertyAsSynchronized(x => x.Last, ReactivePropertyMode.RaiseLatestValueOnSubscribe, convertOnError: true)
+                _config.Config0.LoginInfo.Login.Officers.Officer.ToReactivePropertyAsSynchronized(x => x.Last, ReactivePropertyMode.RaiseLatestValueOnSubscribe, ignoreValidationErrorValue: true)
                     .SetValidateAttribute(() => OfficerLast)
                     .AddTo(_disposables);
 
@@ -310,7 +310,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // If GetField returns null for the agency index, the ?? fallback is an unbound
             // property. It still validates and reports errors, but edits go nowhere. The bound
             // property is added to _disposables on the next line in both cases.
-            OfficerAgency = (_config.Config0.GetField(_config.Config2.GetAgencyIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, convertOnError: true))?? new ReactiveProperty<string>();
+            OfficerAgency = (_config.Config0.GetField(_config.Config2.GetAgencyIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, ignoreValidationErrorValue: true))?? new ReactiveProperty<string>();
             OfficerAgency.SetValidateAttribute(() => OfficerAgency)
                 .AddTo(_disposables);
 
@@ -323,7 +323,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                     .AddTo(_disposables);
 
             // Same lookup-or-fallback pattern as the agency field, using the unit index.
-            OfficerUnit = (_config.Config0.GetField(_config.Config2.GetUnitIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, convertOnError: true)) ??
+            OfficerUnit = (_config.Config0.GetField(_config.Config2.GetUnitIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, ignoreValidationErrorValue: true)) ??
                           new ReactiveProperty<string>();
             OfficerUnit.SetValidateAttribute(() => OfficerUnit)
                 .AddTo(_disposables);
@@ -337,7 +337,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                     .AddTo(_disposables);
 
             // Same pattern, using the shift index.
-            OfficerShift = (_config.Config0.GetField(_config.Config2.GetShiftIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, convertOnError: true)) ?? new ReactiveProperty<string>();
+            OfficerShift = (_config.Config0.GetField(_config.Config2.GetShiftIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, ignoreValidationErrorValue: true)) ?? new ReactiveProperty<string>();
             OfficerShift.SetValidateAttribute(() => OfficerShift)
                 .AddTo(_disposables);
 
@@ -350,7 +350,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                     .AddTo(_disposables);
 
             // Same pattern, using the area index.
-            OfficerArea = (_config.Config0.GetField(_config.Config2.GetAreaIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, convertOnError: true)) ?? new ReactiveProperty<string>();
+            OfficerArea = (_config.Config0.GetField(_config.Config2.GetAreaIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, ignoreValidationErrorValue: true)) ?? new ReactiveProperty<string>();
             OfficerArea.SetValidateAttribute(() => OfficerArea)
                 .AddTo(_disposables);
 
@@ -363,7 +363,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                     .AddTo(_disposables);
 
             // Same pattern, using the vehicle ID index.
-            OfficerVehicle = (_config.Config0.GetField(_config.Config2.GetVehicleIDIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, convertOnError: true)) ?? new ReactiveProperty<string>();
+            OfficerVehicle = (_config.Config0.GetField(_config.Config2.GetVehicleIDIndex())?.ToReactivePropertyAsSynchronized(x => x.value, ReactivePropertyMode.RaiseLatestValueOnSubscribe, ignoreValidationErrorValue: true)) ?? new ReactiveProperty<string>();
             OfficerVehicle.SetValidateAttribute(() => OfficerVehicle)
                 .AddTo(_disposables);
 

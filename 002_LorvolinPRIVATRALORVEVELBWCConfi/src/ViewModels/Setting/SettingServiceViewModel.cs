@@ -26,7 +26,7 @@ using Unity.Resolution;
 
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config1;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config1;
 
 using Windows.ApplicationModel.DataTransfer;
 
@@ -186,7 +186,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                             // not when the reply arrived.
                             var requestTime = CommonMethods.DateTimeNow();
 
-                            var result = await _bwc.GetDate();
+                            var result = await _bwc.GetDate(CancellationToken.None);
                             // Item1 is the success flag and Item2 the camera's time. Both texts
                             // are set only together, so they always describe the same read.
                             if (result.Item1)

@@ -9,12 +9,9 @@
  */
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Resources;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
-using ServerInterfaceLibrary.Interface;
 using System;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
