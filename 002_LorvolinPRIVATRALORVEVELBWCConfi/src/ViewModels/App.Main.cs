@@ -19,7 +19,6 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Reactive.Disposables;
-using Windows.UI.Popups;
 using System.Linq;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels

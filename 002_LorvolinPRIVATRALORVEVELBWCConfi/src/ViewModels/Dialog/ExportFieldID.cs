@@ -1,4 +1,3 @@
-using Windows.UI.Xaml.Controls;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
 using Windows.UI.Xaml;
 using Prism.Commands;

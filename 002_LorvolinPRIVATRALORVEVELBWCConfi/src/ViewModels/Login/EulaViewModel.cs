@@ -14,8 +14,6 @@ using Reactive.Bindings.Extensions;
 using Unity;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
-using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Media.Imaging;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Login
 {
