@@ -28,8 +28,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2
     /// </summary>
     public sealed partial class App : Application
     {
-        public static UnityContainer Container = new UnityContainer();
-        
+        // The DI container (Container) is declared in App.Container.cs, which the non-view code builds with.
+
         /// <summary>
         /// Initializes the singleton application object.  This is the first line of authored code
         /// executed, and as such is the logical equivalent of main() or WinMain().

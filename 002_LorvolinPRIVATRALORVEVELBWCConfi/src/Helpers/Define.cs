@@ -469,6 +469,11 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers
             FactoryInitializeComplete,
             SyncComplete,
             RebootComplete,
+            Downloading,
+            ConnectionWaiting,
+            Connected,
+            SettingWaiting,
+            SettingCompleted,
         }
 
         public enum BwcStatusError
@@ -489,6 +494,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers
             ExportLogConfigFailed,
             ExportEventFailed,
             RegisterFailed,
+            ServerConnectionFailed,
         }
 
         //アクセスポイント登録リスト　最大数10 VPUM/UDEM

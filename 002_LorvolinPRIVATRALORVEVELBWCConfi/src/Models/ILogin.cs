@@ -1,4 +1,3 @@
-using Windows.Security.Credentials;
 using Lorvolin.PRIVATRA.LORVEVEL.AuthenticationLibrary;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models

@@ -1,19 +1,14 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using Windows.Globalization;
 using Windows.UI.Xaml;
 using Windows.Storage;
-using Windows.Security.Credentials;
 using Prism.Commands;
-using Unity.Attributes;
 using Lorvolin.PRIVATRA.LORVEVEL.ServerInterfaceLibrary;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Properties;
 using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
-using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Common;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using System.ComponentModel;
-using Unity.Attributes;
 using Lorvolin.PRIVATRA.LORVEVEL.ServerInterfaceLibrary;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
 using Windows.Storage;
