@@ -224,7 +224,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BwcCommunicationLibrary
                 throw new ObjectDisposedException(ToString());
             }
 
-            var result = await CommonCommand(_tcp.ConfigUpdate, token);
+            var result = await CommonCommand(x => _tcp.ConfigUpdate(x), token);
             return result;
         }
 
@@ -235,7 +235,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BwcCommunicationLibrary
                 throw new ObjectDisposedException(ToString());
             }
 
-            return await CommonCommand(_tcp.SdCardInitialize, token);
+            return await CommonCommand(x => _tcp.SdCardInitialize(x), token);
         }
 
         public async Task<bool> FactoryReset(CancellationToken token)
@@ -245,7 +245,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BwcCommunicationLibrary
                 throw new ObjectDisposedException(ToString());
             }
 
-            return await CommonCommand(_tcp.FactoryReset, token);
+            return await CommonCommand(x => _tcp.FactoryReset(x), token);
         }
 
         public async Task<bool> SetDate(DateTime date, CancellationToken token)

@@ -217,7 +217,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BwcCommunicationLibrary
                                                 }
                                             }
                                         }
-                                        xmlStr = http.GetRequestToFile(uri, folder.CreateFileAsync(paths.LastOrDefault()).AsTask().Result, filename.EndsWithXml(), token);
+                                        xmlStr = http.GetRequestToFile(uri, folder.CreateFileAsync(paths.LastOrDefault(), CreationCollisionOption.ReplaceExisting).AsTask().Result, filename.EndsWithXml(), token);
                                     }
                                     else if (filename.EndsWithXml()) {
                                         xmlStr = http.GetRequestString(uri, token);

@@ -32,8 +32,18 @@ namespace Windows.Foundation
 
     internal static class Async
     {
-        public static IAsyncAction Run(Func<Task> body) => new AsyncAction(body());
-        public static IAsyncOperation<T> Run<T>(Func<Task<T>> body) => new AsyncOperation<T>(body());
+        // A failure, even one thrown before the first await, ends up in the returned operation, as with WinRT.
+        public static IAsyncAction Run(Func<Task> body)
+        {
+            try { return new AsyncAction(body()); }
+            catch (Exception e) { return new AsyncAction(System.Threading.Tasks.Task.FromException(e)); }
+        }
+
+        public static IAsyncOperation<T> Run<T>(Func<Task<T>> body)
+        {
+            try { return new AsyncOperation<T>(body()); }
+            catch (Exception e) { return new AsyncOperation<T>(System.Threading.Tasks.Task.FromException<T>(e)); }
+        }
         public static IAsyncOperation<T> From<T>(T value) => new AsyncOperation<T>(System.Threading.Tasks.Task.FromResult(value));
     }
 }
