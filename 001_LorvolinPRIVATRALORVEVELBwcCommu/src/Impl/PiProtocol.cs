@@ -22,11 +22,10 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BwcCommunicationLibrary.Impl
     ///   PIAlive                              -> PIAlive 結果（AliveIntervalMsごと）
     ///   PIClose                              （応答なし）
     ///   PIAuth    ID, パスワード, UUID        -> PIAuth 結果
-    ///   PISetPassword ID, パスワード         -> 結果（パスワード未設定か認証済みのときOk）
-    ///   PISdInit, PIFactoryReset, PIRestart, PIConfigUpdate -> 結果（認証済みのときOk）
-    ///   PISetDate 日時                       -> 結果
     ///   PIGetDate                            -> PIGetDate 結果, 日時
-    /// 日時はUTCのラウンドトリップ形式（"o"）。PIOpen以外の要求はPIOpenの後だけOk。
+    ///   PISetPassword ID, パスワード         -> 結果（パスワード未設定か認証済みのときOk）
+    ///   PISdInit, PIFactoryReset, PIRestart, PIConfigUpdate, PISetDate 日時 -> 結果（認証済みのときOk）
+    /// 日時はUTCのラウンドトリップ形式（"o"）。PIOpen, PIOpenReg以外の要求はPIOpenがOkの接続でだけOk。
     /// </summary>
     internal static class PiProtocol
     {
