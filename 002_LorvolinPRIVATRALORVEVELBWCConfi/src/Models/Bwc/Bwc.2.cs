@@ -1,9 +1,4 @@
-using BwcCommunicationLibrary.Interface;
-using BwcCommunicationLibrary.Object;
-using LogEncryptor.Unity;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Components;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Config;
 using Prism.Mvvm;
 using System;
 using System.Collections.Generic;
@@ -22,7 +17,6 @@ using Windows.Storage;
 using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.CommonExtensions;
 using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.CommonMethods;
 using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
-using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.ExceptionHandler.ExceptionHandler;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 {
@@ -311,6 +305,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <returns></returns>
         private void SendArp()
         {
+            // iphlpapi (SendARP) exists on Windows only; elsewhere the system resolves the address on the first contact
+            if (!OperatingSystem.IsWindows()) { return; }
             AppLogger.Debug("Getting IP address of selected NIC.");
             var sourceIp = "";
             _nic = App.Container.Resolve<INic>();

@@ -17,7 +17,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
  /// <summary>
  ///     Connect
  /// </summary>
- public async Task<bool> Connect(string id, string password, CancellationToken token)
+ public async Task<bool> Connect(CancellationToken token, string id, string password)
  {
  if (IsConnected)
  {
@@ -66,7 +66,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
  return false;
 }
 
-private async Task Disconnect(bool sendPiClose, CancellationToken token,
+public async Task Disconnect(bool sendPiClose, CancellationToken token,
 Define.BwcStatusError error = Define.BwcStatusError.None)
 {
     Selected = false;
@@ -78,13 +78,31 @@ Define.BwcStatusError error = Define.BwcStatusError.None)
 }
 
 /// <summary>
-///     Dispose
+///     Authenticate
+///     IController.Authenticate on the open session; a dummy camera is authenticated as Connect connects it.
+///     On success the camera keeps the account and UUID, with which reconnecting after a reboot authenticates again.
 /// </summary>
-public async Task Dispose(CancellationToken token)
+public async Task<bool> Authenticate(string id, string pass, string uuid, CancellationToken token)
 {
-    await _connectionController?.Disconnect(true, token);
+    if (IsDisposed) { throw new ObjectDisposedException(ToString()); }
+    if (IsDummy)
+    {
+        IsAuthenticated = true;
+        return true;
+    }
+    if (!IsConnected) return false;
 
-    Dispose();
+    var result = await _connectionController.Authenticate(id, pass, uuid, token);
+    AppLogger.Debug($"{LogSignature} AuthenticationResult: {result}");
+    IsAuthenticated = result == AuthenticationResult.Success;
+    if (IsAuthenticated)
+    {
+        HasPassword = true;
+        AuthId = id;
+        AuthPassword = pass;
+        AuthUuid = uuid;
+    }
+    return IsAuthenticated;
 }
 
 /// <summary>

@@ -1,10 +1,7 @@
 using log4net;
 using Microsoft.Win32;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.MakoBwcZipLibrary;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Communication;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.SharedConfigConversion;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting;
 using Prism.Mvvm;
 using System;
@@ -14,10 +11,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using UemsDbInterfaceLibrary;
 using Windows.Storage;
-using BWCData.Config5w;
-using BWCData.Config4v;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 {
@@ -74,6 +68,28 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             try
             {
                 await ExecuteOperation(async () => result = await _connectionController.Reboot(token), token);
+                if (result)
+                {
+                    // as Bwc.3 OperationRebootAsync: the camera restarts, so it is waited for
+                    ClearFlagData(true);
+                    IsNotWaitingReboot = false;
+                    if (CanOperate)
+                    {
+                        // 操作可能な状態であればステータスを更新中に変更
+                        StatusDetail = BwcStatusDetail.Rebooting;
+                    }
+                    else
+                    {
+                        IsNotWaitingUpdate = false;
+                        Selected = false;
+                    }
+                    // 切断
+                    await _connectionController.Disconnect(true, token);
+                }
+                else
+                {
+                    StatusError = BwcStatusError.RebootFailed;
+                }
             }
             catch (Exception e)
             {
@@ -112,8 +128,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <param name="selectedEvent"></param>
         /// <param name="corrupts">ProxyFileの紐づけ異常チェック</param>
         /// <returns></returns>
-        async Task<Tuple<bool, string>> IBwc.GetEventList(IStorageFolder outputDir,
-            List<Tuple<string, long, string>> events, CancellationToken token, IProgress<float> progress, string[] selectedEvent, List<KeyValuePair<string, string>> corrupts, List<Tuple<string, string, string>> mdata)
+        private async Task<Tuple<bool, string>> GetEventData(List<Tuple<string, long, string>> events, IStorageFolder outputDir,
+            List<KeyValuePair<string, string>> corrupts, IProgress<float> progress, CancellationToken token, string[] selectedEvent, List<Tuple<string, string, string>> mdata)
         {
             events.Clear();
             var result = await _connectionController.GetEvent(outputDir, events, token, progress, selectedEvent);
@@ -144,7 +160,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// </summary>
         /// <param name="token"></param>
         /// <returns></returns>
-        async Task<bool> IBwc.Apply(CancellationToken token)
+        public async Task<bool> ApplyConfig(CancellationToken token)
         {
             if (!await Config.ApplyConfig()) return false;
 
@@ -216,20 +232,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 {
                     try
                     {
-                        if (result == false)
-                        {
-                            tempConfig.ResetBnk();      // NG時の部分更新対策
-                        }
-                        result = await Task.Factory.StartNew(() =>
-                        {
-                            return tempConfig.WriteFile(outputFile);
-                        });
+                        // (ResetBnk, which exists nowhere, stood here behind "result == false", which is always true at this point)
+                        result = await ExportConfig(await tempConfig.CreateConfig(), outputFile);
                     }
                     catch (Exception e)
                     {
                         OutputOperationErrorLog(e, "error", "OutputConfig");
                     }
-                });
+                }, CancellationToken.None);
             }
             catch (Exception e)
             {
@@ -246,7 +256,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <param name="token"></param>
         /// <param name="progress"></param>
         /// <returns></returns>
-        async Task<bool> IBwc.ExportAll(IStorageFolder outputDir, CancellationToken token, IProgress<float> progress)
+        public async Task<bool> ExportMain(IStorageFolder outputDir, IProgress<float> progress, CancellationToken token)
         {
             if (StatusDetail != BwcStatusDetail.ExportWaiting) return false;
             StatusDetail = BwcStatusDetail.Exporting;
@@ -276,11 +286,12 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
         /// <summary>
         /// ファイルをログとセッティングをPCに出力する
+        /// (the camera's config files and logs, read through 001 GetConfigAndLog, are written into outputDir)
         /// </summary>
         /// <param name="outputDir"></param>
         /// <param name="progress"></param>
         /// <returns></returns>
-        async Task<bool> IBwc.ExportLogAndSetting(IStorageFolder outputDir, bool shouldSetting, bool shouldLog, CancellationToken token, IProgress<float> progress)
+        private async Task<bool> ExportLogAndSetting(IStorageFolder outputDir, bool shouldSetting, bool shouldLog, CancellationToken token, IProgress<float> progress)
         {
             var result = false;
             if (IsDummy) return false;
@@ -289,28 +300,17 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
             try
             {
-                //共有管理ファイルを保存
-                Backup(Config);
-
                 await ExecuteOperation(async () =>
                 {
-                    int id = 0;
-                    var LogType = new int[3] { EventType.vclLog, EventType.vclLog2, EventType.vclLog3 };
-                    var SettingType = new int[1] { EventType.config };
-                    var types = new List<int>();
-                    if (shouldLog) types.AddRange(LogType.ToArray());
-                    if (shouldSetting)
+                    var configs = shouldSetting ? new List<Tuple<string, byte[]>>() : null;
+                    var logs = shouldLog ? new List<Tuple<string, byte[]>>() : null;
+                    if (!(await _connectionController.GetConfigAndLog(configs, logs, token)).Item1) return;
+                    foreach (var file in (configs ?? new List<Tuple<string, byte[]>>()).Concat(logs ?? new List<Tuple<string, byte[]>>()))
                     {
-                        var conf1 = await Config.CreateConfig();
-                        var conf2 = FSUtility.DecompressConfig(conf1.ToArray());
-                        var conf3 = new BWCData.ConfigurationXX(conf2);
-                        var address = conf3.SharedControlInfo.BKmailInfo.Destination.DestAddress;
-                        if (address.Count() > 0) id = 0;
-                        else id = 1;
-                        types.AddRange(SettingType.ToArray());
+                        var outputFile = await outputDir.CreateFileAsync(file.Item1, CreationCollisionOption.ReplaceExisting);
+                        await FileIO.WriteBytesAsync(outputFile, file.Item2);
                     }
-
-                    result = await _connectionController.GetLogFile(outputDir, types, id, token, progress);
+                    result = true;
                 }, token);
             }
             catch (Exception e)

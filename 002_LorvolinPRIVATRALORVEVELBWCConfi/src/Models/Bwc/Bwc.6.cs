@@ -2,7 +2,9 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using System.Collections.Generic;
+using System.IO;
 using Prism.Mvvm;
 using Windows.Storage;
 
@@ -11,7 +13,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
     internal partial class Bwc : BindableBase, IBwc, IDisposable
     {
         // BWCのNW_ID処理
-        private async Task<bool> SetNwIdAsync(string id, string pass, CancellationToken token)
+        public async Task<bool> SetNwId(string id, string pass, CancellationToken token)
         {
             this.HasNwId = await _connectionController.SetNwid(this.IpAddress, exception =>
             {
@@ -21,13 +23,13 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             return this.HasNwId;
         }
 
-        private async Task<bool> SetPasswordAsync(string id, string pass, CancellationToken token)
+        public async Task<bool> SetPassword(string id, string pass, CancellationToken token)
         {
             this.HasPassword =  await _connectionController.SetPassword(id,  pass, token);
             return this.HasPassword;
         }
 
-        private async Task<DisposeObserver> OperateStationAttempt(CancellationToken token)
+        public async Task<DisposeObserver> StartDetectionLock(CancellationToken token)
         {
             var disposer = new DisposeObserver();
 
@@ -44,7 +46,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <summary>
         /// SDカードの初期化
         /// </summary>
-        private async Task<bool> SdCardInitialize(CancellationToken token)
+        public async Task<bool> SdCardInitialize(CancellationToken token)
         {
             {
                 if (IsDummy || !IsConnected || !CanOperate)
@@ -62,17 +64,10 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 await ExecuteOperation(async () =>
                 {
-                    result = await this.CommonCall("sd#format", url =>
-                    {
-                        AppLogger.Debug(() => $"REQUEST URI => {url}");
-                        AppLogger.Debug(() => $"TIMEOUT => {this._connectionController.Timeout}");
-                        AppLogger.Debug(() => $"WAIT => {this._connectionController.Wait}");
-                        this._connectionController.SleepOrTimeout();
-                    });
-                    
-                    AppLogger.Debug(() => $"RESULT IS {result}");
+                    // (CommonCall/UpdateValue exist nowhere: the format goes through 001 SdCardInitialize)
+                    result = await this._connectionController.SdCardInitialize(token);
 
-                    UpdateValue(() => result);
+                    AppLogger.Debug(() => $"RESULT IS {result}");
                 }, token);
             }
             catch (Exception exception)
@@ -92,7 +87,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <summary>
         /// 時刻の同期
         /// </summary>
-        private async Task<bool> SyncDate(CancellationToken token)
+        public async Task<bool> SyncDate(CancellationToken token)
         {
             {
                 if (IsDummy || !IsConnected)
@@ -120,22 +115,10 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 await ExecuteOperation(async () =>
                 {
-                    if (true != (await _connectionController.SetClock(DateTime.UtcNow.ToString(AppConstants.TimestampFormat), token)))
-                    {
-                        return;
-                    }
+                    // (SetClock/CommonCall/UpdateValue exist nowhere: the clock is set through 001 SetDate, as Bwc.3 does)
+                    result = await _connectionController.SetDate(CommonMethods.DateTimeNow(), token);
 
-                    result = await this.CommonCall($"clock#{DateTime.Now:strb}", url =>
-                    {
-                        AppLogger.Debug(() => $"REQUEST URI => {url}");
-                        AppLogger.Debug(() => $"TIMEOUT => {this._connectionController.Timeout}");
-                        AppLogger.Debug(() => $"WAIT => {this._connectionController.Wait}");
-                        this._connectionController.SleepOrTimeout();
-                    });
-                    
                     AppLogger.Debug(() => $"RESULT IS {result}");
-
-                    UpdateValue(() => result);
                 }, token);
             }
             catch (Exception exception)
@@ -160,17 +143,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 await ExecuteOperation(async () =>
                 {
-                    result = await this.CommonCall($"clock#{DateTime.Now:strb}", url =>
-                    {
-                        AppLogger.Debug(() => $"REQUEST URI => {url}");
-                        AppLogger.Debug(() => $"TIMEOUT => {this._connectionController.Timeout}");
-                        AppLogger.Debug(() => $"WAIT => {this._connectionController.Wait}");
-                        this._connectionController.SleepOrTimeout();
-                    });
-                    
-                    AppLogger.Debug(() => $"RESULT IS {result}");
+                    result = await _connectionController.SetDate(CommonMethods.DateTimeNow(), token);
 
-                    UpdateValue(() => result);
+                    AppLogger.Debug(() => $"RESULT IS {result}");
                 }, token);
             }
             catch (Exception exception)
@@ -184,7 +159,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <summary>
         /// コンフィグファイルの更新
         /// </summary>
-        private async Task<bool> UpdateConfig(IStorageFile compressFile, CancellationToken token)
+        public async Task<bool> UpdateConfig(IStorageFile compressFile, CancellationToken token)
         {
             {
                 if (IsDummy || !IsConnected || !StatusDetail.Any(BwcStatusDetail.UpdateWaiting, BwcStatusDetail.UpdatingFirmware))
@@ -204,8 +179,15 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 await ExecuteOperation(async () =>
                 {
-                    result = await this._connectionController.SendFile(compressFile, token);
-                    UpdateValue(() => result);
+                    // (SendFile exists nowhere: as Bwc.3 OperationSetZipFirmWareAsync, the file's configs are
+                    // registered over the current ones and applied, and the current ones come back if that fails)
+                    var files = await Config.CreateConfig();  //現在のコンフィグ
+                    if (files.Count == 0) return;   //コンフィグ取得失敗時
+                    var config = await compressFile.ToConfigData();
+                    if (await Config.RegistConfig(config, _configOverwrite) == false) return;   //コンフィグを更新
+                    result = await ApplyConfig(token);
+                    if (result == false)
+                        _ = await Config.RegistConfig(files, null);   //ダメだったらコンフィグを戻す
                 }, token);
             }
             catch (Exception exception)
@@ -219,7 +201,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <summary>
         /// ファームファイルの更新
         /// </summary>
-        private async Task<bool> UpdateFirmware(IStorageFile firmware, CancellationToken token)
+        public async Task<bool> UpdateFirmware(IStorageFile firmware, CancellationToken token)
         {
             {
                 if (IsDummy || !IsConnected)
@@ -245,8 +227,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 }
                 await ExecuteOperation(async () =>
                 {
-                    result = await this._connectionController.SendFile(firmware, token);
-                    UpdateValue(() => result);
+                    // (SendFile exists nowhere: the firmware goes up through 001 SetFile, as Bwc.3 OperationSetFirmWareAsync)
+                    var bin = await firmware.ReadToArray();
+                    result = await _connectionController.SetFile(new List<Tuple<string, byte[]>>() { new Tuple<string, byte[]>(Path.GetFileName(firmware.Name), bin) }, false, token);
                 }, token);
             }
             catch (Exception exception)

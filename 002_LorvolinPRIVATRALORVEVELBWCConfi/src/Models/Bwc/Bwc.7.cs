@@ -1,7 +1,5 @@
 using log4net;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Services.Managers;
-using Lorvolin.PRIVATRA.LORVEVEL.ObfuscatedLibrary;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Notifiers;
@@ -79,6 +77,11 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     AppLogger.Debug("Config data reflected.");
                     if (getEvent)
                     {
+                        // this camera's earlier entries go first, so that a new read does not list its events twice
+                        foreach (var old in eventManager.EventListMaster.Where(x => x.SerialNumber == SerialNumber).ToList())
+                        {
+                            eventManager.EventListMaster.Remove(old);
+                        }
                         Records = filelists.GroupBy(x => x.Item1.Split("/").FirstOrDefault()).Count();
                         AppLogger.Debug("Creating event list.");
                         fileInformations.Sort();

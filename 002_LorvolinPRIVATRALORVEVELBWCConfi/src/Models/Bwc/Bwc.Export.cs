@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using log4net;
-using ObfuscatedLibrary;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BwcCommunicationLibrary;
 using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
@@ -14,7 +13,6 @@ using Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary;
 using Unity;
 using Windows.Storage;
 using Unity.Lifetime;
-using Microsoft.Toolkit.Uwp;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 {
@@ -24,7 +22,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
  /// <summary>
  ///     Export(Config)
  /// </summary>
- private async Task ExportConfig(List<Tuple<string, byte[]>> configs, IStorageFile outputFile)
+ private async Task<bool> ExportConfig(List<Tuple<string, byte[]>> configs, IStorageFile outputFile)
  {
  try
  {
@@ -63,6 +61,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
  #pragma warning restore CA1416
  var outputBuf = await File.ReadAllBytesAsync(zipPath);
  await FileIO.WriteBytesAsync(outputFile, outputBuf);
+ return true;
  }
  finally
  {
@@ -73,13 +72,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
  catch (Exception ex)
  {
  AppLogger.Error($"{LogSignature} Export config data error.", ex);
+ return false;
  }
  }
 
  /// <summary>
  ///     Export
  /// </summary>
- public async Task<bool> Export(IProgress<float> progress, IStorageFolder outputDir, CancellationToken token)
+ public async Task<bool> Export(IStorageFolder outputDir, IProgress<float> progress, CancellationToken token)
  {
  var result = true;
 
@@ -96,12 +96,13 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
  {
  var dir = await outputDir.CreateFolderAsync(SerialNumber);
 
+ // (argument order of ExportLogAndSetting: settings, log, token, progress)
  var exportLogResult = await ExportLogAndSetting(
  dir,
- _setting.ExportLog,
  _setting.ExportConfig,
- new Progress<float>(p => progress.Report(p / 3)),
- token
+ _setting.ExportLog,
+ token,
+ new Progress<float>(p => progress.Report(p / 3))
  );
  if (exportLogResult == false)
  {
@@ -204,6 +205,31 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
  {
  progress.Report(1.0f);
  }
+ }
+
+ /// <summary>
+ ///     Load events: the selected events' files into outputDir (001 GetEvent), with the event list and the anomalies found
+ /// </summary>
+ private async Task<bool> LoadEvent(string[] selectedEvent, bool shouldEventList, bool shouldEvent, bool shouldCorrupted, IProgress<float> progress, IStorageFolder outputDir, CancellationToken token)
+ {
+ var events = new List<Tuple<string, long, string>>();
+ var corrupts = new List<KeyValuePair<string, string>>();
+ var result = await GetEventData(events, shouldEvent ? outputDir : null, corrupts, progress, token, selectedEvent, null);
+ if (!result.Item1)
+ {
+ return false;
+ }
+ if (shouldEventList)
+ {
+ var file = await outputDir.CreateFileAsync(EVENT_LIST_FILE, CreationCollisionOption.ReplaceExisting);
+ await FileIO.WriteTextAsync(file, string.Join(Environment.NewLine, events.Select(x => $"{x.Item1},{x.Item2}")));
+ }
+ if (shouldCorrupted)
+ {
+ var file = await outputDir.CreateFileAsync(CORRUPTED_FILE, CreationCollisionOption.ReplaceExisting);
+ await FileIO.WriteTextAsync(file, string.Join(Environment.NewLine, corrupts.Select(x => $"{x.Key},{x.Value}")));
+ }
+ return true;
  }
  }
 }

@@ -1,9 +1,6 @@
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Modules;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Db;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
 using Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary;
-using Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary.Utilities;
 using Prism.Mvvm;
 using System;
 using System.Collections.Generic;
@@ -13,50 +10,12 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Define = Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
-using Enum = Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Enum;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 {
     internal partial class BwcManager : BindableBase, IBwcManager, IDisposable
     {
         #region パブリックメソッド
-        /// <summary>
-        /// 登録処理
-        /// </summary>
-        public async Task SendBwcInformation(IProgress<float> progress, CancellationToken token)
-        {
-            Logger.Info($"BWC情報の登録を開始(未登録数:{NeverRegisteredBwcCount})");
-            if (IsAnyServerConnected)
-            {
-                var rate = 1 / (float)NeverRegisteredBwcCount;
-                var connectedCount = ServerList.Count(x => x.Interface.IsConnected);
-                var progressValue = 0f;
-                await Task.WhenAll(BwcList.Where(x => x.RegisterType == RegisterType.Add).Select(async bwc =>
-                {
-                    if (connectedCount == _dbManager.ServerList.Count(x => x.Interface.IsConnected))
-                    {
-                        var resultCode = false;
-                        try
-                        {
-                            // BWCの初期設定
-                            bwc.Regist();
-
-                            // BWCの情報をDBに登録
-                            resultCode = await _dbManager.RegistBwc(bwc);
-                        }
-                        finally
-                        {
-                            // 終了時の処理
-                            bwc.FinishRegist(resultCode);
-                            progressValue += rate;
-                            progress.Report(progressValue);
-                        }
-                    }
-                }));
-            }
-            Logger.Info($"BWC情報の登録を終了");
-        }
-
         /// <summary>
         /// SD初期化処理
         /// </summary>
@@ -116,13 +75,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <returns>BWC情報リスト</returns>
         public IEnumerable<IBwc> GetBwcLists(bool excludeRebooting) => BwcList.Where(bwc => !excludeRebooting || (bwc.IsNotWaitingUpdate && bwc.CanDetection()));
 
-        /// <summary>
-        /// BWCイベント情報を取得
-        /// </summary>
-        /// <param name="bwc">Bwc情報</param>
-        /// <param name="matchEvent">イベント情報の判定条件</param>
-        /// <returns>BWCイベント情報</returns>
-        public IEnumerable<IEvent> GetBwcEventLists(IBwc bwc, Func<IEvent, bool> matchEvent) => EventList.Where(x => x.SerialNumber == bwc.SerialNumber).Where(matchEvent);
         #endregion
 
         #region プライベートメソッド
@@ -132,9 +84,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <param name="token">CancellationTokenSource</param>
         private async Task DetectBwc(CancellationToken token)
         {
-            var ownIp = GetOwnIp();
+            var ownIp = GetIpAddress();
             var tasks = new List<Task>();
-            foreach (var detectedBwc in await BwcOperationDetect(token))
+            foreach (var detectedBwc in (await GetDetectedBwcList(token)).Item2)
             {
                 var bwc = BwcList.ToList().Find(b => b.MacAddress.SequenceEqual(detectedBwc.MacAddress));
                 if (bwc == null)
@@ -158,7 +110,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                         bwc.IpAddress = detectedBwc.IpAddress;
                         bwc.IsSameSubnet = IsSameSubnet(bwc.IpAddress, ownIp);
 
-                        var isFirmchanged = await CheckUpdateVersionBwc(bwc, token);
+                        var isFirmchanged = await IsCorrectNewVersion(bwc, token);
 
                         if (!await bwc.Connect(token, bwc.NwAuthId, bwc.NwAuthPassword))
                         {
@@ -187,9 +139,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
             if (bwcList is { Count: > 0 })
             {
-                var ownIp = GetOwnIp();
+                var ownIp = GetIpAddress();
                 var tasks = new List<Task>();
-                foreach (var detectedBwc in await BwcOperationDetect(token, value => progress.Report(value*0.5f)))
+                foreach (var detectedBwc in (await GetDetectedBwcList(token, new Progress<float>(value => progress.Report(value*0.5f)))).Item2)
                 {
                     tasks.Add(RegistBwc(detectedBwc, ownIp, token, status, finishEvent));
                 }

@@ -1,5 +1,5 @@
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 using Prism.Mvvm;
 using System;
 using System.Collections.Generic;
@@ -81,7 +81,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             }
         }
 
-        internal async Task<bool> AuthenticateBwc(IBwc bwc, string id, string pass)
+        public async Task<bool> BwcOperationAuthenticate(IBwc bwc, string id, string pass)
         {
             CancellationToken token = this._operationCancelTokenSource.Token;
             bool result = false;
@@ -96,7 +96,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             return result;
         }
 
-        internal async Task<ErrorCode> FactoryResetBwc(IProgress<float> progress)
+        public async Task<ErrorCode> BwcOperationFactoryInitialize(IProgress<float> progress)
         {
             ErrorCode result;
             CancellationToken token = this._operationCancelTokenSource.Token;
@@ -109,19 +109,11 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 {
                 }, (IBwc bwc, float y) => Task.Run(delegate
                 {
-                    return bwc.FactoryReset(delegate (float x)
-                    {
-                        IProgress<float> progress2 = progress;
-                        if (progress2 == null)
-                        {
-                            return;
-                        }
-                        progress2.Report(y * x);
-                    });
+                    return bwc.FactoryReset(token);
                 }), token, true);
                 result = await this.CheckRebootBwc(BwcStatusDetail.FactoryInitializing, delegate (IBwc bwc)
                 {
-                    bwc.FinishSdFormat();
+                    bwc.FinishFactoryInitialize();
                 }, progress, token);
             }
             catch (Exception ex)
@@ -136,7 +128,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             return result;
         }
 
-        internal async Task ExportBwc(IProgress<float> progress, bool exportMode, Func<Task<bool>> overwriteEvent)
+        public async Task BwcOperationExport(Func<Task<bool>> overwriteEvent, IProgress<float> progress, bool exportMode)
         {
             CancellationToken token = this._operationCancelTokenSource.Token;
             try
@@ -243,9 +235,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                                 });
                                 if (!await bwc.Export(outputFolder, progress2, this._operationCancelTokenSource.Token))
                                 {
-                                    AppLogger.Error("BWC export has failed. id : " + bwc.Id ?? "");
+                                    AppLogger.Error("BWC export has failed. id : " + (bwc.SerialNumber ?? ""));
                                 }
-                                progress2.Report(1f);
+                                ((IProgress<float>)progress2).Report(1f);
                             }
                             finally
                             {

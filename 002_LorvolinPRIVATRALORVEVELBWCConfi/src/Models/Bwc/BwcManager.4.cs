@@ -1,11 +1,7 @@
 using log4net;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Action;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Exceptions;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Data;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Parts;
 using Prism.Mvvm;
 using System;
 using System.Collections.ObjectModel;
@@ -24,7 +20,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         //## 非同期処理
 
         /// <summary>BWC接続認証</summary>
-        public async Task<bool> ConnectBwc(IBwc bwc, string id, string pass)
+        public async Task<bool> BwcOperationNwAuthenticate(IBwc bwc, string id, string pass)
         {
             CancellationToken token = _operationCancelTokenSource.Token;
             bool result = false;
@@ -55,14 +51,15 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         }
 
         /// <summary>BWC再起動</summary>
-        public async Task<ErrorCode> RebootBwc(IProgress<float> progress)
+        public async Task<ErrorCode> BwcOperationReboot(IProgress<float> progress)
         {
-            RebootContext context = new RebootContext();
-            context.token = _operationCancelTokenSource.Token;
+            // (the *Context closure classes exist nowhere: their per-camera bodies are BwcReboot, the registration
+            // body of SendBwcInformation and BwcSdCardInitialize)
+            CancellationToken token = _operationCancelTokenSource.Token;
             try
             {
-                await BwcOperation(bwc => bwc.ClearStatusDetail(), _ => { }, context.RebootBwc, context.token, true);
-                return await CheckRebootBwc(BwcStatusDetail.Rebooting, bwc => bwc.FinishReboot(), progress, context.token);
+                await BwcOperation(bwc => bwc.ClearStatusDetail(), _ => { }, (bwc, rate) => BwcReboot(bwc, rate, token), token, true);
+                return await CheckRebootBwc(BwcStatusDetail.Rebooting, bwc => bwc.FinishReboot(), progress, token);
             }
             catch (Exception e)
             {
@@ -73,19 +70,37 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         }
 
         /// <summary>BWC登録</summary>
-        public async Task<bool> RegistBwc(IProgress<float> progress)
+        public async Task<bool> BwcOperationRegistToBes(IProgress<float> progress)
         {
-            RegistContext context = new RegistContext();
-            context.manager = this;
-            context.progress = progress;
             CancellationToken token = _operationCancelTokenSource.Token;
-            context.connectedCount = _dbManager.ServerList.Count((IServer x) => x.Interface.IsConnected);
+            int connectedCount = _dbManager.ServerList.Count((IServer x) => x.Interface.IsConnected);
             try
             {
                 try
                 {
-                    context.progressValue = 0f;
-                    await BwcOperation(bwc => bwc.StartRegist(), _ => { }, context.RegistBwc, token, false);
+                    float progressValue = 0f;
+                    await BwcOperation(bwc => bwc.StartRegist(), _ => { }, async (bwc, rate) =>
+                    {
+                        if (connectedCount == _dbManager.ServerList.Count(x => x.Interface.IsConnected))
+                        {
+                            var resultCode = false;
+                            try
+                            {
+                                // BWCの初期設定
+                                bwc.Regist();
+
+                                // BWCの情報をDBに登録
+                                resultCode = await _dbManager.RegistBwc(bwc);
+                            }
+                            finally
+                            {
+                                // 終了時の処理
+                                bwc.FinishRegist(resultCode);
+                                progressValue += rate;
+                                progress.Report(progressValue);
+                            }
+                        }
+                    }, token, false);
                 }
                 catch (Exception e)
                 {
@@ -98,22 +113,20 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 {
                     item.FinishRegist(false);
                 }
-                context.progress.Report(1f);
+                progress.Report(1f);
             }
-            return context.connectedCount == _dbManager.ServerList.Count((IServer x) => x.Interface.IsConnected);
+            return connectedCount == _dbManager.ServerList.Count((IServer x) => x.Interface.IsConnected);
         }
 
         /// <summary>SDカードフォーマット</summary>
-        public async Task FormatSdCard(IProgress<float> progress)
+        public async Task BwcOperationSdFormat(IProgress<float> progress)
         {
-            SdFormatContext context = new SdFormatContext();
-            context.manager = this;
-            context.token = _operationCancelTokenSource.Token;
+            CancellationToken token = _operationCancelTokenSource.Token;
             try
             {
                 try
                 {
-                    await BwcOperation(bwc => bwc.ClearStatusDetail(), bwc => bwc.FinishSdFormat(), context.FormatSdCard, context.token, true);
+                    await BwcOperation(bwc => bwc.ClearStatusDetail(), bwc => bwc.FinishSdFormat(), (bwc, rate) => BwcSdCardInitialize(bwc, rate, token), token, true);
                 }
                 catch (Exception e)
                 {
@@ -127,7 +140,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         }
 
         /// <summary>IPアドレス設定</summary>
-        public async Task<ErrorCode> SetupIpAddress(IBwc bwc)
+        public async Task<ErrorCode> BwcOperationSetIp(IBwc bwc)
         {
             CancellationToken token = _operationCancelTokenSource.Token;
             ErrorCode result = ErrorCode.Error;
@@ -145,7 +158,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     return ErrorCode.ErrorConnection;
                 }
                 bool authenticated = await AuthenticateBwc(bwc, AuthId, AuthPass, _setting.GetUUID(), _setting.AutoTimeSync, token);
-                result = authenticated ? ErrorCode.Success : ErrorCode.ErrorAuth;
+                result = authenticated ? ErrorCode.None : ErrorCode.ErrorAuthentication;
             }
             catch (Exception e)
             {
@@ -155,7 +168,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         }
 
         /// <summary>ネットワーク認証設定</summary>
-        public async Task SetupNwAuth(IProgress<float> progress, IBwc selectBwc, string id, string pass)
+        public async Task BwcOperationSetNwId(string id, string pass, IBwc selectBwc, IProgress<float> progress = null)
         {
             CancellationToken token = _operationCancelTokenSource.Token;
             try

@@ -11,14 +11,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using Lorvolin.PRIVATRA.LORVEVEL.AuthenticationLibrary;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 using Lorvolin.PRIVATRA.LORVEVEL.BwcCommunicationLibrary;
 using Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary;
-using Lorvolin.PRIVATRA.LORVEVEL.ObfuscatedLibrary;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
-using Microsoft.Toolkit.Uwp.UI;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 {
@@ -30,7 +28,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <summary>
         /// BWC一括認証
         /// </summary>
-        public async Task AuthBwc(string id, string pass, IBwc selectBwc, IProgress<float> progress)
+        public async Task BwcOperationSetPassword(string id, string pass, IBwc selectBwc, IProgress<float> progress = null)
         {
             var token = _operationCancelTokenSource.Token;
             try
@@ -68,7 +66,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <summary>
         /// 時刻同期
         /// </summary>
-        public async Task BwcTimeSync()
+        public async Task BwcOperationSync()
         {
             var token = _operationCancelTokenSource.Token;
             try
@@ -76,7 +74,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 await BwcOperation(
                     bwc => bwc.ClearStatusDetail(),
                     bwc => bwc.FinishSync(),
-                    (bwc, f) => bwc.Sync(token),
+                    (bwc, f) => bwc.SyncDate(token),
                     token,
                     true);
             }
@@ -90,16 +88,16 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// BWC一斉更新
         /// </summary>
         /// <param name="progress">進捗通知</param>
-        /// <param name="firmErrorEvent">ファームウェア更新時の警告通知</param>
         /// <param name="configWarningEvent">設定値更新時の警告通知</param>
-        public async Task<Task> BwcUpdate(IProgress<float> progress, Func<Task> firmErrorEvent, Func<Task<bool>> configWarningEvent)
+        /// <param name="firmErrorEvent">ファームウェア更新時の警告通知</param>
+        public async Task<Task> BwcOperationUpdate(IProgress<float> progress, Func<Task<bool>> configWarningEvent, Func<Task> firmErrorEvent)
         {
             var token = _operationCancelTokenSource.Token;
             try
             {
                 var configVersions = await ConfigManager.GetConfigVersion(_setting.SettingFile);
                 var bwc = BwcList.FirstOrDefault(
-                    b => configVersions.Contains(b.DeviceInfo?.ModelName));
+                    b => configVersions.Contains(b.Config.Model.ToString()));   // (DeviceInfo exists nowhere: the camera's model is its Config.Model)
                 if (bwc != null)
                 {
                     if (_setting.EnableFirmwareUpdate && _setting.EnableSettingUpdate)
@@ -120,18 +118,10 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
                 using (var semaphore = new SemaphoreSlim(10))
                 {
-                    await BwcOperation(
-                        bwc => bwc.ClearStatusDetail(),
-                        bwc => { },
-                        (bwc, f)
-                            => bwc.Update(
-                                progress: new Progress<float>(
-                                    p => progress.Report(progressCount + (p * progressRate))),
-                                token: token,
-                                semaphore: semaphore,
-                                updateFirm: _setting.EnableFirmwareUpdate),
-                        token,
-                        true);
+                    // (IBwc.Update exists nowhere: the selected cameras are updated by UpdateBwc)
+                    await UpdateBwc(true, token,
+                                new Progress<float>(
+                                    p => progress.Report(progressCount + (p * progressRate))));
                     if (!_setting.EnableFirmwareUpdate)
                     {
                         return Task.CompletedTask;
@@ -157,114 +147,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
                 progress.Report(1);
             }
-        }
-
-        /// <summary>
-        /// BWC登録
-        /// </summary>
-        public async Task<ErrorCode> RegistrationBwc(BwcStatusDetail status,
-            IProgress<float> progress, CancellationToken token, Action<IBwc> finishEvent)
-        {
-            try
-            {
-                try
-                {
-                    if (BwcList.FirstOrDefault(b => 
-                            b.StatusDetail.Any(
-                                BwcStatusDetail.ConnectionWaiting,
-                                BwcStatusDetail.Connected,
-                                BwcStatusDetail.SettingWaiting,
-                                BwcStatusDetail.SettingCompleted)) == null)
-                    {
-                        return ErrorCode.None;
-                    }
-
-                    await CommonExtensions.TaskWait(30000,
-                        new Progress<float>(value => progress.Report((float)value / 6)), token);
-                    using (await _ipSetup.Open(_setting.NetworkInterface))
-                    {
-                        var (result, detected) = await GetDetectedBwcList(token,
-                            new Progress<float>(value => progress.Report(1f / 6 + (float)value / 2)));
-
-                        var ownIp = GetIpAddress();
-                        var tasks = new List<Task>();
-
-                        foreach (var detectedBwc in detected)
-                        {
-                            if (token.IsCancellationRequested) break;
-
-                            tasks.Add(RegistrationTask());
-
-                            async Task RegistrationTask()
-                            {
-                                var bwc = BwcList.FirstOrDefault(b =>
-                                {
-                                    var cosEqual = detectedBwc.CosMacAddress == b.DeviceInfo?.CosMacAddress;
-                                    if (detectedBwc.Model == null
-                                        || b.DeviceInfo == null
-                                        || b.DeviceInfo.BwcMacAddress == null
-                                        || b.DeviceInfo.CosMacAddress == null)
-                                        return cosEqual;
-                                    return cosEqual && detectedBwc.Model == b.DeviceInfo.ModelName;
-                                });
-                                if (bwc == null) return;
-
-                                if (FwConverterCui.IsTargetTypeBwc(bwc.DeviceInfo?.ModelName ?? ""))
-                                {
-                                    if (FwConverterCui.ClearConnectionInfo(_setting.WorkFolder, bwc.DeviceInfo?.ModelName ?? "").Result != ProcessResult.Success)
-                                    {
-                                        AppLogger.Warn(CommandFailed);
-                                    }
-                                    if (FwConverterCui.ClearUpdateInfo(_setting.WorkFolder, bwc.DeviceInfo?.ModelName ?? "").Result != ProcessResult.Success)
-                                    {
-                                        AppLogger.Warn(CommandFailed);
-                                    }
-                                }
-
-                                if (detectedBwc.CosIp.IsEmpty())
-                                {
-                                    if (!await SendARP(destIp, srcIp))
-                                        return;
-                                }
-
-                                await bwc.RegistrationWait(ownIp, IpEasy.Setting, token);
-                            }
-                        }
-
-                        await Task.WhenAll(tasks);
-                    }
-                }
-                catch (Exception e)
-                {
-                    AppLogger.Error("Reboot check error.", e);
-                    return e is SocketException { SocketErrorCode: SocketError.AddressAlreadyInUse }
-                        ? ErrorCode.ErrorPortAlreadyUse
-                        : ErrorCode.Error;
-                }
-            }
-            finally
-            {
-                await DisconnectBwc(status, token);
-                progress.Report(1);
-            }
-
-            return ErrorCode.None;
-        }
-
-        private async Task<bool> SendARP(int destIp, int srcIp)
-        {
-            return await Task.Run(
-                () =>
-                {
-                    var macAddr = new byte[6];
-                    var physicalAddrLen = macAddr.Length;
-                    return
-                        SendARP(
-                            IPAddress.HostToNetworkOrder(destIp),
-                            IPAddress.HostToNetworkOrder(srcIp),
-                            macAddr,
-                            ref physicalAddrLen) != 0;
-                });
         }
     }
 }

@@ -7,7 +7,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Prism.Mvvm;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
 using Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary;
 using ErrorCode = Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define.ErrorCode;
 
@@ -17,9 +18,11 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
     {
         #region 成員
 
+        private readonly IFactory _factory;
+        private readonly IDbManager _dbManager;
         private readonly ISetting _setting;
-        private readonly IIpSetup _ipSetup;
-        private readonly CancellationTokenSource _operationCancelTokenSource;
+        private readonly ISetup _ipSetup;
+        private CancellationTokenSource _operationCancelTokenSource;
         private readonly List<CancellationTokenSource> _backgroundCancelTokenSourceList;
         private readonly SemaphoreSlim _detectionSemaphore;
         private readonly SemaphoreSlim _arpSemaphore;
@@ -36,8 +39,24 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
         #endregion 屬性
 
+        /// <summary>
+        /// ViewService.ShowHome の登録（IFactory, ISetting, ISetup, IDbManager）から生成される
+        /// </summary>
+        public BwcManager(IFactory factory, ISetting setting, ISetup ipSetup, IDbManager dbManager)
+        {
+            _factory = factory;
+            _setting = setting;
+            _ipSetup = ipSetup;
+            _dbManager = dbManager;
+            BwcList = new ObservableCollection<IBwc>();
+            _operationCancelTokenSource = new CancellationTokenSource();
+            _backgroundCancelTokenSourceList = new List<CancellationTokenSource>();
+            _detectionSemaphore = new SemaphoreSlim(1, 1);
+            _arpSemaphore = new SemaphoreSlim(1, 1);
+        }
 
-        public async Task Update(IProgress<float> progress = null)
+
+        public async Task CheckUpdateBwc(IProgress<float> progress = null)
         {
             // 建立CancellationTokenSource
             var backgroundCancelTokenSource = new CancellationTokenSource();
@@ -63,7 +82,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     var list = new List<Task>();
                     foreach (var detectedBwc in detectedBwcList)
                     {
-                        var bwc = BwcList.ToList().Find(x => x.Ip.ToString() == detectedBwc.Ip && x.Mac == detectedBwc.Mac);
+                        var bwc = BwcList.ToList().Find(x => x.MacAddress.SequenceEqual(detectedBwc.MacAddress));   // (Ip/Mac exist nowhere; the reboot cleared IpAddress, so the camera is found by its MAC as RegistBwc does)
                         if (bwc == null) continue;
                         list.Add(ProcessBwc());
                         async Task ProcessBwc()
@@ -148,7 +167,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 }
 
                 uint retIp = _assignedIpAddress;
-                if (await CheckArp(((int)retIp), (int)ownIp))
+                if (!await CheckArp(((int)retIp), (int)ownIp))   // 応答のない（ARPテーブルにない）アドレスが未使用
                 {
                     return new Tuple<IPAddress, IPAddress>(retIp.ToIpAddress(), mask.ToIpAddress());
                 }
@@ -228,9 +247,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         {
             var tasks = new List<Task>();
 
-            var bwcs = BwcList.Where(bwc => (!excludeRebooting ||
-                                            bwc.Status != BwcStatus.Rebooting) &&
-                                            (bwc.Status != BwcStatus.Detecting || bwc.StatusDetail == BwcStatusDetail.Rebooting)).ToList();
+            // (IBwc.Status/BwcStatus exist nowhere: the cameras neither rebooting nor detecting are those of GetBwcLists)
+            var bwcs = GetBwcLists(excludeRebooting).ToList();
 
             foreach (var bwc in bwcs)
             {
@@ -243,7 +261,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 //イベントリストからもこのBwcに関連するイベントを除外
                 if (eventManager != null)
                 {
-                    var events = eventManager.EventList.Where(e => e.Bwc == bwc).ToList();
+                    var events = eventManager.EventList.Where(e => e.SerialNumber == bwc.SerialNumber).ToList();
                     foreach (var item in events)
                     {
                         eventManager.EventList.Remove(item);

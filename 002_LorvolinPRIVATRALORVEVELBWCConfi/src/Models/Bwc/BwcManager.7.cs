@@ -5,7 +5,8 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using ErrorCode = Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define.ErrorCode;
 using Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary;
 using Prism.Mvvm;
 
@@ -65,15 +66,15 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <param name="shouldClear">Clear bwc list.</param>
         /// <param name="progress">Progress object.</param>
         /// <returns>Error code.</returns>
-        public async Task<ErrorCode> Detection(
+        public async Task<ErrorCode> StartDetection(
             bool shouldClear,
             IProgress<float> progress,
-            IEventManager eventManager,
             Func<Task> detectMaxEvent,
             Func<Task<bool>> ipAssigneEvent,
             Func<Task> ipAssignedMax,
             Func<Task> ipDuplicationEvent,
-            Func<Task> setAuthEvent)
+            Func<Task> setAuthEvent,
+            IEventManager eventManager)
         {
             var errorCode = ErrorCode.None;
 
@@ -193,7 +194,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     }
                 }
 
-                var duplicatedBwc = detectedBwcList.Where(bwc => bwc.IsDuplication).ToList();
+                var duplicatedBwc = detectedBwcList.Where(bwc => IsDuplication(bwc)).ToList();
                 if (duplicatedBwc.Count > 0)
                 {
                     await ipDuplicationEvent();
@@ -246,7 +247,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     {
                         try
                         {
-                            await bwc.GetBwcInformation(token);
+                            await GetBwcInformation(bwc, token);
                         }
                         catch (Exception ex)
                         {

@@ -6,11 +6,10 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
-using Windows.ApplicationModel.Core;
 using Windows.Storage;
 using log4net;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 using Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary;
 using Prism.Mvvm;
 using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.CommonExtensions;
@@ -31,13 +30,25 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 detectionTasks.Add(Task.Run(async () =>
                 {
+                    await GetBwcInformation(bwc, token);
+                    progress.Report(0.2f + (++completedCount / (float)detectedBwcList.Count) * 0.8f);
+                }));
+            }
+            await Task.WhenAll(detectionTasks);
+        }
+
+        /// <summary>
+        /// 1台分の検出後処理: 接続（許可されていればNW-IDを登録）と認証（許可されていればパスワードを設定）
+        /// </summary>
+        private async Task GetBwcInformation(IBwc bwc, CancellationToken token)
+        {
                     using (await bwc.StartDetectionLock(token))
                     {
                         bool? updateResult = null;
                         if (!bwc.IsNotWaitingUpdate)
                         {
                             AppLogger.Debug("Under updating");
-                            updateResult = await CheckUpdateVersionBwc(bwc, token);
+                            updateResult = await IsCorrectNewVersion(bwc, token);
                         }
 
                         if (bwc.IsSameSubnet)
@@ -63,7 +74,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
                             if (updateResult.HasValue)
                             {
-                                bwc.FinishUpdate(updateResult == true ? BwcStatusError.None : BwcStatusError.ServerConnectionFailed);
+                                bwc.FinishUpdate(updateResult == true ? BwcStatusError.None : BwcStatusError.ConnectionFailed);
                             }
 
                             var userId = bwc.AuthId.IsNullOrEmpty() ? AuthId : bwc.AuthId;
@@ -88,10 +99,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                             return;
                         }
                     }
-                    progress.Report(0.2f + (++completedCount / (float)detectedBwcList.Count) * 0.8f);
-                }));
-            }
-            await Task.WhenAll(detectionTasks);
         }
 
         public async Task UpdateBwc(bool updateAll, CancellationToken token, IProgress<float> progress)
@@ -100,10 +107,10 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 if (_setting.EnableFirmwareUpdate)
                 {
-                    _ = bwc.SetUpdating();
+                    bwc.SetUpdating();
                     return;
                 }
-                _ = bwc.StartUpdate();
+                bwc.StartUpdate();
             });
 
             float progressCount = 0;
@@ -184,78 +191,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 await UpdateBwcInner(bwc, 1.0f);
             }
-        }
-
-        public async Task UpdateCheckBwcConfig()
-        {
-            var configVersions = BwcList.Where(x => x.Selected)
-                .SelectMany(x => x.ConfigVersions)
-                .GroupBy(x => x)
-                .Select(g => new { Version = g.Key, Count = g.Count() }).OrderByDescending(x => x.Count).Select(x=>x.Version).ToList();
-
-            _setting.SetBwcConfigVersions = configVersions;
-
-            if (_setting.SetBwcConfigVersions.Count == 1)
-            {
-                _setting.SelectedConfigVersion = _setting.SetBwcConfigVersions.First();
-
-                foreach (var bwc in BwcList.Where(x => x.Selected && x.ConfigVersions.Any()))
-                {
-                    _ = await bwc.UpdateConfig(_setting.SelectedConfigVersion);
-                }
-            }
-            else
-            {
-                foreach (var bwc in BwcList.Where(x => x.Selected && !x.ConfigVersions.SequenceEqual(configVersions)))
-                {
-                    bwc.ResetStatus();
-                }
-            }
-        }
-
-        public async Task ExportBwcConfigMain(bool exportMode, StorageFolder outputFolder, CancellationToken token, IProgress<float> progress)
-        {
-            var progressRate = 1.0f / BwcList.Count(x => x.Selected);
-            var bwcProgressValue = new Dictionary<IBwc, float>();
-            using var semaphore = new SemaphoreSlim(1, 1);
-            async Task ExportBwcConfigMainInner(IBwc bwc, float rate)
-            {
-                try
-                {
-                    await semaphore.WaitAsync(token);
-                    try
-                    {
-                        bwcProgressValue.Add(bwc, 0);
-                        var p = new Progress<float>(value =>
-                        {
-                            bwcProgressValue[bwc] = value * rate;
-                            progress.Report(bwcProgressValue.Sum(x => x.Value));
-                        });
-                        if (exportMode)
-                        {
-                            _ = await bwc.Export(outputFolder, p, token);
-                        }
-                        else
-                        {
-                            _ = await bwc.ExportMain(outputFolder, p, token);
-                        }
-                    }
-                    finally
-                    {
-                        _ = semaphore.Release();
-                    }
-                }
-                catch (OperationCanceledException)
-                {
-                }
-            }
-
-            var exportTasks = new List<Task>();
-            foreach (var bwc in BwcList.Where(x => x.Selected))
-            {
-                exportTasks.Add(ExportBwcConfigMainInner(bwc, progressRate));
-            }
-            await Task.WhenAll(exportTasks);
         }
     }
 }

@@ -220,7 +220,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                                     var hh = recTime.Split(' ')[1].Split(':')[0].ToInt(0);
                                     var mm = recTime.Split(' ')[1].Split(':')[1].ToInt(0);
                                     var ss = recTime.Split(' ')[1].Split(':')[2].ToInt(0);
-                                    recTime = d.ToString("0000") + "-" + y.ToString("00") + "-" + m.ToString("00") + "," + hh.ToString("00") + ":" + mm.ToString("00") + ":" + ss.ToString("00");
+                                    recTime = y.ToString("0000") + "-" + m.ToString("00") + "-" + d.ToString("00") + "," + hh.ToString("00") + ":" + mm.ToString("00") + ":" + ss.ToString("00");
                                 }
                                 catch (Exception e)
                                 {
