@@ -37,6 +37,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
 
             _config = App.Container.Resolve<IBwc>("setting").Config;
 
+            // 設定ファイルは "ON"/"OFF" や一覧の文字列 ("Event", "MID" …) を持つため、
+            // bool.Parse / int.Parse ではなく比較と一覧のインデックスで変換する
+
             // ############################################################################################
             // アスペクト比
             // ############################################################################################
@@ -53,8 +56,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             ViewRecord = _config.Config2.StreamSettings.CameraIn[0].CamAudioIn.
                 ToReactivePropertyAsSynchronized(
                     x => x.Record,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             // ############################################################################################
@@ -75,8 +78,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             OsdDate = _config.Config2.StreamSettings.OSD[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.date,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             OsdOfficer.Value = GetOsdIndex();
@@ -119,8 +122,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             RecordMode = _config.Config2.RecordingSettings.
                 ToReactivePropertyAsSynchronized(
                     x => x.RecordingMode,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => RecordingSettingsElement.RecordingModeList.IndexOf(x),
+                    x => RecordingSettingsElement.RecordingModeList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             RecordModeEvent = RecordMode
@@ -134,8 +137,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             RecordTime = _config.Config2.RecordingSettings.
                 ToReactivePropertyAsSynchronized(
                     x => x.RecContinueTime,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => RecordingSettingsElement.RecContinueTimeList.IndexOf(x),
+                    x => RecordingSettingsElement.RecContinueTimeList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             // ############################################################################################
@@ -174,22 +177,22 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             RecordPower = _config.Config2.RecordingSettings.StartRecording.
                 ToReactivePropertyAsSynchronized(
                     x => x.PowerDisconnection,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             RecordVoice = _config.Config2.RecordingSettings.
                 ToReactivePropertyAsSynchronized(
                     x => x.VoiceRecognition,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             RecordGain = _config.Config2.RecordingSettings.
                 ToReactivePropertyAsSynchronized(
                     x => x.AudioGain,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => RecordingSettingsElement.AudioGainList.IndexOf(x),
+                    x => RecordingSettingsElement.AudioGainList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             // ############################################################################################
@@ -198,8 +201,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             _wind = _config.Config2.RecordingSettings.NoiseFilter.AudioWindFilter.
                 ToReactivePropertyAsSynchronized(
                     x => x.value,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             _windFrequency = _config.Config2.RecordingSettings.NoiseFilter.AudioWindFilter.
@@ -274,8 +277,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Proxy169Save = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.sw,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             Proxy169Resolution = _config.Config2.StreamSettings.Proxy[0].
@@ -309,8 +312,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Proxy43Save = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.sw,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             Proxy43Resolution = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
@@ -347,14 +350,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             StreamStreaming169 = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.sw,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
             StreamStreaming43 = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.sw,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             StreamStreaming = ViewAspect.CombineLatest(StreamStreaming169,StreamStreaming43,
@@ -364,6 +367,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // ############################################################################################
             // マイク転送
             // ############################################################################################
+            // StreamAudio は下の購読より先に作る (購読は現在値ですぐ呼ばれる)
+            StreamAudio = _config.Config2.StreamSettings.CameraIn[0].CamAudioIn.
+                ToReactivePropertyAsSynchronized(
+                    x => x.Stream,
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
+                AddTo(_disposables);
+
             StreamStreaming.Subscribe(streamBoolean =>
             {
                 if((streamBoolean)&&
@@ -373,13 +384,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
             })
             .AddTo(_disposables);
-
-            StreamAudio = _config.Config2.StreamSettings.CameraIn[0].CamAudioIn.
-                ToReactivePropertyAsSynchronized(
-                    x => x.Stream,
-                    x => Convert.ToBoolean(x),
-                    x => x.ToString()).
-                AddTo(_disposables);
 
             Stream169Resolution = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
@@ -444,22 +448,22 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             CameraAgc = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.AGC,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => CameraSettingsElement.CHElement.AGCList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.AGCList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             CameraBlack = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.BlackStretch,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             CameraDayNight = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.DayNight,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => CameraSettingsElement.CHElement.DayNightList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.DayNightList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             CameraSharpness = _config.Config2.CameraSettings.CH[0].
@@ -479,8 +483,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             CameraImageStabilization = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.ImageStabilization,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => CameraSettingsElement.CHElement.ImageStabilizationList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.ImageStabilizationList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             // 録画プリタイム
