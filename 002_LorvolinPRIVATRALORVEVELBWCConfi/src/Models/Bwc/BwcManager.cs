@@ -74,7 +74,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
                             if (updateResult.HasValue)
                             {
-                                bwc.FinishUpdate(updateResult == true ? BwcStatusError.None : BwcStatusError.ConnectionFailed);
+                                bwc.FinishUpdate(updateResult == true ? BwcStatusError.None : BwcStatusError.ServerConnectionFailed);
                             }
 
                             var userId = bwc.AuthId.IsNullOrEmpty() ? AuthId : bwc.AuthId;

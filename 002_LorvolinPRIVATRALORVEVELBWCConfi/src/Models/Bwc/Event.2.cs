@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Unity.Attributes;
 using Unity;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 

@@ -1,8 +1,6 @@
 using System.Collections.ObjectModel;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Common;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Utility;
 using Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary;
 using Prism.Mvvm;
 

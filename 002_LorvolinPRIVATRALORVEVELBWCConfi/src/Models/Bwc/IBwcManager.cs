@@ -4,13 +4,9 @@ using System.ComponentModel;
 using Prism.Commands;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Properties;
-using Unity.Attributes;
 using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
-using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Common;
 using System.Threading.Tasks;
 using System.Security.Cryptography;
-using Windows.UI.ApplicationSettings;
 
 namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 {
