@@ -27,6 +27,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary
         public static int UDP_LOCAL_PORT = 10669;
         /// <summary>送受信：プロトコルポート番号</summary>
         public static int UDP_REMOTE_SEND_PORT = 10670;
+        /// <summary>送信：プロトコル送信先アドレス(既定はブロードキャスト)</summary>
+        public static System.Net.IPAddress UDP_REMOTE_SEND_ADDRESS = System.Net.IPAddress.Broadcast;
         /// <summary>送受信：プロトコルポート番号</summary>
         public static int UDP_REMOTE_PORT = 10670;
         /// <summary>送受信：完了Timeout時間</summary>

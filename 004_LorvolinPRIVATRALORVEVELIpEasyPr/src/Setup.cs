@@ -144,7 +144,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary
                 {
                     EnableBroadcast = true,
                 };
-                _sendUdp.Connect(new IPEndPoint(IPAddress.Broadcast, Define.UDP_REMOTE_SEND_PORT));
+                _sendUdp.Connect(new IPEndPoint(Define.UDP_REMOTE_SEND_ADDRESS, Define.UDP_REMOTE_SEND_PORT));
                 StartReceiver(_taskCancelTokenSource.Token);
             }
 

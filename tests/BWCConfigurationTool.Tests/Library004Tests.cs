@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
+using CameraStandIn;
+using Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary;
+using Xunit;
+
+namespace BWCConfigurationTool.Tests
+{
+    // The tool opens on the loopback adapter (all-zero MAC): it binds 0.0.0.0:10669 and 127.0.0.1:10670 and sends to
+    // the loopback broadcast; stand-in cameras answer from 127.0.0.2 and up. Tests that open a Setup share this collection.
+    [Collection("IpEasy")]
+    public class Library004Tests
+    {
+        private static readonly byte[] LoopbackMac = new byte[6];
+
+        public Library004Tests() => Define.UDP_REMOTE_SEND_ADDRESS = IpEasyResponder.LoopbackBroadcast;
+
+        private static byte[] Mac(byte last) => new byte[] { 0x02, 0, 0, 0, 0, last };
+
+        [Fact]
+        public async Task StartDetectsTheCamerasOfItsModel()
+        {
+            using var cam2 = new IpEasyResponder(IPAddress.Parse("127.0.0.2"), Mac(2), "SN0002", "1.02");
+            using var cam3 = new IpEasyResponder(IPAddress.Parse("127.0.0.3"), Mac(3), "SN0003", "1.03");
+            using var other = new IpEasyResponder(IPAddress.Parse("127.0.0.4"), Mac(4), "SN0004", "1.04") { Model = "BWC3000" };
+            using var setup = new Setup();
+            var found = new ConcurrentDictionary<string, DetectData>();
+            using (await setup.Open(LoopbackMac))
+            {
+                Assert.Equal(ErrorCode.None, await setup.Start(d => found[d.SerialNumber] = d, CancellationToken.None));
+                setup.Stop();
+            }
+
+            Assert.Equal(new[] { "SN0002", "SN0003" }, found.Keys.OrderBy(k => k));
+            Assert.Equal(Mac(3), found["SN0003"].MacAddress);
+            Assert.Equal("1.03", found["SN0003"].Version);
+            Assert.Equal(IPAddress.Parse("127.0.0.3"), found["SN0003"].IpAddress);
+            Assert.False(found["SN0003"].IsDhcp);
+        }
+
+        [Fact]
+        public async Task SetupIpGivesTheCameraItsNewAddress()
+        {
+            using var cam = new IpEasyResponder(IPAddress.Parse("127.0.0.5"), Mac(5), "SN0005", "1.05");
+            using var setup = new Setup();
+            using (await setup.Open(LoopbackMac))
+            {
+                Assert.True(await setup.SetupIp(Mac(5), IPAddress.Parse("127.0.0.6"), IPAddress.Parse("255.255.0.0"), CancellationToken.None));
+            }
+
+            Assert.Equal(IPAddress.Parse("127.0.0.6"), cam.IpAddress);
+            Assert.Equal(IPAddress.Parse("255.255.0.0"), cam.Subnet);
+        }
+
+        [Fact]
+        public async Task SetupIpGivesFalseWhenNoCameraAnswers()
+        {
+            var (wait, interval) = (Define.SETUPIP_RECV_TIMEOUT_MS, Define.SETUPIP_SEND_INTERVAL_MS);
+            (Define.SETUPIP_RECV_TIMEOUT_MS, Define.SETUPIP_SEND_INTERVAL_MS) = (300, 50);
+            try
+            {
+                using var cam = new IpEasyResponder(IPAddress.Parse("127.0.0.7"), Mac(7), "SN0007", "1.07");
+                using var setup = new Setup();
+                using (await setup.Open(LoopbackMac))
+                {
+                    Assert.False(await setup.SetupIp(Mac(8), IPAddress.Parse("127.0.0.9"), IPAddress.Parse("255.0.0.0"), CancellationToken.None));
+                }
+                Assert.Equal(IPAddress.Parse("127.0.0.7"), cam.IpAddress);
+            }
+            finally
+            {
+                (Define.SETUPIP_RECV_TIMEOUT_MS, Define.SETUPIP_SEND_INTERVAL_MS) = (wait, interval);
+            }
+        }
+
+        [Fact]
+        public async Task StartBeforeOpenReportsAnError()
+        {
+            using var setup = new Setup();
+            Exception error = null;
+            Assert.Equal(ErrorCode.Error, await setup.Start(_ => { }, CancellationToken.None, e => error = e));
+            Assert.NotNull(error);
+        }
+    }
+}
