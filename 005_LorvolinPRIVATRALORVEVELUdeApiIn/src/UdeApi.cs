@@ -323,7 +323,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.UdeApiInterfaceLibrary
                               new Request.ParameterNode{ name = "FiveFieldNo3",                               value = bwc.Fields[2] },            // 이용자 사번
                               new Request.ParameterNode{ name = "FiveFieldNo4",                               value = bwc.Fields[3] },            // 부가정보1
                               new Request.ParameterNode{ name = "FiveFieldNo5",                               value = bwc.Fields[4] },            // 부가정보2
-                              new Request.ParameterNode{ name = "Last upload date and time",                  value = bwc.LastUploadDate },
                           }
                     },
                     new Request.ParameterNode
