@@ -823,9 +823,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary
                         result = await UpdateCameraOnHardwareTable(bwc, hardwareId, token);
                         if (result == false)
                         {
-                            // break only leaves the loop; the missing HardType is still registered
-                            // below, and its result replaces this false.
-                            break;
+                            // A failed update ends here with false, so RegisterCamera rolls back;
+                            // the missing HardType is not registered over it.
+                            return false;
                         }
 
                         // An update that returns nonzero is followed by an insert of the same soft
@@ -838,7 +838,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary
                         }
                         if (result == false)
                         {
-                            break;
+                            return false;
                         }
                     }
                 }
@@ -893,7 +893,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary
             cmd.Parameters.AddWithValue("@ValidInstall", 0);                        // インストールしてるかどうか　カメラの中のSystem.soft
             cmd.Parameters.AddWithValue("@MACAddress", bwc.MACAddress);				// 必要な情報をXMLから取得して入れる
             cmd.Parameters.AddWithValue("@IPAddress", "192.168.0.0");               //XMLには載ってない
-            cmd.Parameters.AddWithValue("@LastApplying", null);						// アップとかの時間
+            cmd.Parameters.AddWithValue("@LastApplying", DBNull.Value);						// アップとかの時間
             cmd.Parameters.AddWithValue("@Officer1", bwc.Officer);					// 必要な情報をXMLから取得して入れる
             cmd.Parameters.AddWithValue("@Officer2", ",,,");						// 必要な情報をXMLから取得して入れる バーコードの情報　デフォルト「,,,」4つ
             // bwc.Fields is read at indexes 0 to 4, so it needs at least five entries or this
@@ -903,11 +903,11 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary
             cmd.Parameters.AddWithValue("@Field3", bwc.Fields[2]);					// 必要な情報をXMLから取得して入れる
             cmd.Parameters.AddWithValue("@Field4", bwc.Fields[3]);					// 必要な情報をXMLから取得して入れる
             cmd.Parameters.AddWithValue("@Field5", bwc.Fields[4]);					// 必要な情報をXMLから取得して入れる
-            cmd.Parameters.AddWithValue("@InstGroupID", null);
+            cmd.Parameters.AddWithValue("@InstGroupID", DBNull.Value);
             cmd.Parameters.AddWithValue("@RecVersion", bwc.RecVersion);				//バージョン情報
             cmd.Parameters.AddWithValue("@SerialNumber", bwc.SerialNumber);         //取得したシリアルNo
             cmd.Parameters.AddWithValue("@Model", bwc.Model);                       //モデル
-            cmd.Parameters.AddWithValue("@LastUpload", null);
+            cmd.Parameters.AddWithValue("@LastUpload", DBNull.Value);
             cmd.Parameters.AddWithValue("@ProcessFlag", 0);                         // インストールのモード指定かな　カメラの詳細でわかる　
             cmd.Parameters.AddWithValue("@ProcUserID", 2);						// ユーザID
             cmd.Parameters.AddWithValue("@VPUField5", bwc.VPUField5);				// VPFiled５ニック時ネーム
@@ -962,7 +962,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary
             cmd.Parameters.AddWithValue("@SoftID", softId);
             cmd.Parameters.AddWithValue("@NewVersion", "");//デフォルト""
             cmd.Parameters.AddWithValue("@Version", ver);
-            cmd.Parameters.AddWithValue("@LastApplying", null);
+            cmd.Parameters.AddWithValue("@LastApplying", DBNull.Value);
             // New install records are always written with ValidInstall 1 and UpdateStatus 4, and
             // only the procedure's return code decides the result.
             cmd.Parameters.AddWithValue("@ValidInstall", 1);
