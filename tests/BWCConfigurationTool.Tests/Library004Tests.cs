@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Net;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using CameraStandIn;
@@ -10,14 +11,23 @@ using Xunit;
 
 namespace BWCConfigurationTool.Tests
 {
-    // The tool opens on the loopback adapter (all-zero MAC): it binds 0.0.0.0:10669 and 127.0.0.1:10670 and sends to
-    // the loopback broadcast; stand-in cameras answer from 127.0.0.2 and up. Tests that open a Setup share this collection.
+    // Every Setup in the tests sends to the loopback broadcast, never to the network's.
+    internal static class IpEasyLoopback
+    {
+        [ModuleInitializer]
+        internal static void SendToLoopback() => Define.UDP_REMOTE_SEND_ADDRESS = IpEasyResponder.LoopbackBroadcast;
+    }
+
+    // A Setup binds 0.0.0.0:10669 and every stand-in camera hears the loopback broadcast: tests that open a Setup or
+    // start an IpEasyResponder belong to this collection, which runs alone.
+    [CollectionDefinition("IpEasy", DisableParallelization = true)]
+    public class IpEasyCollection { }
+
+    // The tool opens on the loopback adapter (all-zero MAC, 127.0.0.1); stand-in cameras answer from 127.0.0.2 and up.
     [Collection("IpEasy")]
     public class Library004Tests
     {
         private static readonly byte[] LoopbackMac = new byte[6];
-
-        public Library004Tests() => Define.UDP_REMOTE_SEND_ADDRESS = IpEasyResponder.LoopbackBroadcast;
 
         private static byte[] Mac(byte last) => new byte[] { 0x02, 0, 0, 0, 0, last };
 
