@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
-using Microsoft.Extensions.Logging;
 using ObfuscatedLibrary;
 
 namespace CameraStandIn
@@ -30,9 +29,8 @@ namespace CameraStandIn
 
         private void StartHttps()
         {
-            var builder = WebApplication.CreateSlimBuilder();
-            builder.Logging.ClearProviders();
-            builder.WebHost.ConfigureKestrel(kestrel =>
+            var builder = WebApplication.CreateEmptyBuilder(new WebApplicationOptions());
+            builder.WebHost.UseKestrelCore().ConfigureKestrel(kestrel =>
             {
                 kestrel.Listen(Address, RamPort, listen => listen.UseHttps(Certificate.Value));
                 kestrel.Listen(Address, SdCardPort, listen => listen.UseHttps(Certificate.Value));

@@ -155,6 +155,21 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
+        public async Task GetEvent_IntoFolderHoldingTheFiles_ReplacesThem()
+        {
+            using var camera = StartCamera(11);
+            camera.State.Events["EV1/movie.mp4"] = new byte[] { 5 };
+            var dir = Directory.CreateTempSubdirectory().FullName;
+            File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "EV1")).FullName, "movie.mp4"), new byte[] { 1, 2, 3 });
+            using var controller = await Connect(camera);
+
+            var result = await controller.GetEvent(await StorageFolder.GetFolderFromPathAsync(dir), new List<Tuple<string, long, string>>(), None, null, new[] { "EV1" });
+
+            Assert.True(result.Item1);
+            Assert.Equal(new byte[] { 5 }, File.ReadAllBytes(Path.Combine(dir, "EV1", "movie.mp4")));
+        }
+
+        [Fact]
         public async Task GetLicense_ReturnsLicenceText()
         {
             using var camera = StartCamera(9);
