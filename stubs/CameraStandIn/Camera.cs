@@ -43,6 +43,7 @@ namespace CameraStandIn
         /// <summary>Closes the PI connections and stops listening.</summary>
         public void Stop()
         {
+            if (_stopped) return;
             _stopped = true;
             _udp.Dispose();
             _listener.Stop();
