@@ -9,6 +9,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
         public string Name;
         public string Description;
         public string IpAddress;
+        public byte[] Ip;
+        public bool IsActive;
 
         public string DisplayText => $"{IpAddress} - {Name}";
     }

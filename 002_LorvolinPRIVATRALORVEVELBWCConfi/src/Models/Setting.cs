@@ -6,6 +6,7 @@ using Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary;
 using Prism.Mvvm;
 
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -709,7 +710,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
                 }
                 ExportLog = confirguration.SelectSingleNode("ExportLog").InnerText.ToBool();
                 ExportConfig = confirguration.SelectSingleNode("ExportConfig").InnerText.ToBool();
-                ExportConfigFormat = "zip";
+                ExportConfigFormat = confirguration.SelectSingleNode("ExportConfigFormat")?.InnerText ?? "zip";
                 ExportEventData = confirguration.SelectSingleNode("ExportEventData").InnerText.ToBool();
                 ExportEventList = confirguration.SelectSingleNode("ExportEventList").InnerText.ToBool();
                 ExportCorruptInfo = confirguration.SelectSingleNode("ExportCorruptInfo").InnerText.ToBool();
@@ -725,10 +726,10 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
                 SaveAuth = confirguration.SelectSingleNode("SaveAuth").InnerText.ToBool();
                 IoTUser = confirguration.SelectSingleNode(IOTUSER)?.InnerText ?? "";
                 IoTPassword = confirguration.SelectSingleNode(IOTPASSWORD)?.InnerText ?? "";
-                IoTAutoSet = confirguration.SelectSingleNode(IOTAUTOSET).InnerText.ToBool();
+                IoTAutoSet = confirguration.SelectSingleNode(IOTAUTOSET)?.InnerText.ToBool() ?? false;
                 AdminUser = confirguration.SelectSingleNode(ADMINUSER)?.InnerText ?? "";
                 AdminPassword = confirguration.SelectSingleNode(ADMINPASSWORD)?.InnerText ?? "";
-                AdminAutoSet = confirguration.SelectSingleNode(ADMINAUTOSET).InnerText.ToBool();
+                AdminAutoSet = confirguration.SelectSingleNode(ADMINAUTOSET)?.InnerText.ToBool() ?? false;
 
                 if (NetworkInterface.Length != 6)
                 {
@@ -871,6 +872,36 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
             }
             ExportMainOutputFolder = folder;
         }
+
+        /// <summary>
+        /// このツールのUUID (GetUUID)
+        /// </summary>
+        public string Uuid => GetUUID();
+
+        /// <summary>
+        /// 選択中のBWCが持つ設定バージョン (多い順)
+        /// </summary>
+        private List<string> _setBwcConfigVersions = new List<string>();
+        public List<string> SetBwcConfigVersions
+        {
+            get => _setBwcConfigVersions;
+            set => SetProperty(ref _setBwcConfigVersions, value);
+        }
+
+        /// <summary>
+        /// 適用する設定バージョン
+        /// </summary>
+        private string _selectedConfigVersion = "";
+        public string SelectedConfigVersion
+        {
+            get => _selectedConfigVersion;
+            set => SetProperty(ref _selectedConfigVersion, value);
+        }
+
+        /// <summary>
+        /// 作業フォルダ (設定ファイルと同じ場所の Work)
+        /// </summary>
+        public string WorkFolder => Path.Combine(Path.GetDirectoryName(_bwcConfigurationToolv2_Config), "Work");
 
         public string GetUUID()
         {
