@@ -1,13 +1,16 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using System.Xml;
 using Lorvolin.PRIVATRA.LORVEVEL.AuthenticationLibrary;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
 using Unity;
 using Unity.Lifetime;
 using Windows.Storage;
+using Windows.UI.Xaml;
 using Xunit;
 
 namespace BWCConfigurationTool.Tests
@@ -26,7 +29,7 @@ namespace BWCConfigurationTool.Tests
     public class AppDataCollection { }
 
     [Collection("AppData")]
-    public partial class AppLoginSettingTests
+    public class AppLoginSettingTests
     {
         // As App registers them.
         private static UnityContainer NewContainer()
@@ -83,6 +86,109 @@ namespace BWCConfigurationTool.Tests
             Assert.Equal("camera-password", StringConverterHelper.DecodingStringHelper(encoded, "adminSecret-123"));
             Assert.NotEqual("camera-password", StringConverterHelper.DecodingStringHelper(encoded, "otherKey"));
             Assert.Equal("", StringConverterHelper.EncodingStringHelper("", "adminSecret-123"));
+        }
+
+        private static string SettingsFile => Directory.GetFiles(AppDataPaths.GetDefault().ProgramData, "*SettingsForApp.config").Single();
+
+        [Fact]
+        public async Task SettingsComeBackWhenANewSettingLoadsTheFile()
+        {
+            var dir = Directory.CreateTempSubdirectory("bwc-setting-").FullName;
+            File.WriteAllBytes(Path.Combine(dir, "bwc4000_01.20.bin"), new byte[] { 1 });
+            File.WriteAllBytes(Path.Combine(dir, "config.zip"), new byte[] { 2 });
+            var setting = new Setting
+            {
+                EulaHide = true, Theme = ApplicationTheme.Dark, NetworkInterface = new byte[] { 2, 0, 0, 0, 0, 9 },
+                ExportLog = true, ExportConfigFormat = "cgz", ExportEventList = true, OverwriteField3 = true,
+                IoTUser = "iotuser", AdminPassword = "encoded", AdminAutoSet = true, Language = "en-US",
+            };
+            Assert.True(setting.SetFirmwareFile(await StorageFile.GetFileFromPathAsync(Path.Combine(dir, "bwc4000_01.20.bin"))));
+            setting.SetSettingFile(await StorageFile.GetFileFromPathAsync(Path.Combine(dir, "config.zip")));
+            setting.SetExportOutputFolder(await StorageFolder.GetFolderFromPathAsync(dir));
+            setting.SQLConnection.Add(new Setting.SQLConnectionElement { UDEAddress = "127.0.0.1", UDEBoArea = "area1" });
+            var uuid = setting.GetUUID();
+            setting.SaveConfiguration(null);
+
+            var loaded = new Setting();
+            loaded.LoadConfiguration();
+
+            Assert.True(loaded.EulaHide);
+            Assert.Equal(ApplicationTheme.Dark, loaded.Theme);
+            Assert.Equal(new byte[] { 2, 0, 0, 0, 0, 9 }, loaded.NetworkInterface);
+            Assert.True(loaded.ExportLog && loaded.ExportEventList && loaded.OverwriteField3 && loaded.AdminAutoSet);
+            Assert.False(loaded.ExportConfig);
+            Assert.Equal("cgz", loaded.ExportConfigFormat);
+            Assert.Equal(("iotuser", "encoded", "en-US", uuid), (loaded.IoTUser, loaded.AdminPassword, loaded.Language, loaded.GetUUID()));
+            Assert.Equal(Path.Combine(dir, "bwc4000_01.20.bin"), loaded.FirmwareFile.Path);
+            Assert.Equal(Path.Combine(dir, "config.zip"), loaded.SettingFile.Path);
+            Assert.Equal(dir, loaded.ExportOutputFolder.Path);
+            Assert.Null(loaded.ExportMainOutputFolder);
+            Assert.Equal(("127.0.0.1", "area1"), (loaded.SQLConnection.Single().UDEAddress, loaded.SQLConnection.Single().UDEBoArea));
+        }
+
+        [Fact]
+        public async Task AFileWrittenWithoutTheAutoSetEntriesStillLoadsItsFileTokens()
+        {
+            var dir = Directory.CreateTempSubdirectory("bwc-setting-").FullName;
+            var setting = new Setting();
+            setting.SetExportMainOutputFolder(await StorageFolder.GetFolderFromPathAsync(dir));
+            setting.SaveConfiguration(null);
+            var document = new XmlDocument();
+            document.Load(SettingsFile);
+            foreach (var name in new[] { "IoT3", "Ad3" })
+            {
+                var node = document.SelectSingleNode($"Application/Configuration/{name}");
+                node.ParentNode.RemoveChild(node);
+            }
+            document.Save(SettingsFile);
+
+            var loaded = new Setting();
+            loaded.LoadConfiguration();
+
+            Assert.Equal(dir, loaded.ExportMainOutputFolder?.Path);
+        }
+
+        [Fact]
+        public void ResettingTheLoginDeletesItAndTheSettingsForGood()
+        {
+            var container = NewContainer();
+            container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
+            var login = container.Resolve<ILogin>();
+            var setting = container.Resolve<ISetting>();
+            login.SetAuthInfo("admin", "Secret-123");
+            setting.EulaHide = true;
+            setting.SaveConfiguration(null);
+
+            // As the login error screen does when the user asks for a reset.
+            login.DeleteAuthInfo();
+            setting.DeleteConfiguration();
+            // The app saves its settings again when it is suspended or closed.
+            setting.SaveConfiguration(null);
+
+            Assert.False(login.ExistsAuthInfo());
+            var loaded = new Setting();
+            loaded.LoadConfiguration();
+            Assert.False(loaded.EulaHide);
+        }
+
+        [Fact]
+        public void NicIsChosenAmongTheAdaptersThatAreUpWithAnIPv4Address()
+        {
+            var container = new UnityContainer();
+            container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
+            container.RegisterType<INic, Nic>(new ContainerControlledLifetimeManager());
+            var nic = container.Resolve<INic>();
+
+            var adapters = nic.GetNicList(true);
+            Assert.DoesNotContain(adapters, a => a.IpAddress.StartsWith("127."));
+            nic.SetNic(new byte[] { 2, 0, 0, 0, 0, 0x77 });
+            Assert.False(nic.ExistsNic());
+            foreach (var adapter in adapters.Take(1))
+            {
+                nic.SetNic(adapter.MacAddress);
+                Assert.Equal(adapter.MacAddress, container.Resolve<ISetting>().NetworkInterface);
+                Assert.True(nic.ExistsNic());
+            }
         }
     }
 }
