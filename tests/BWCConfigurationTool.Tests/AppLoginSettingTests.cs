@@ -1,12 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
 using Lorvolin.PRIVATRA.LORVEVEL.AuthenticationLibrary;
+using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
+using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
+using Lorvolin.PRIVATRA.LORVEVEL.UdeApiInterfaceLibrary;
+using UdeServerStandIn;
 using Unity;
 using Unity.Lifetime;
 using Windows.Storage;
@@ -189,6 +195,76 @@ namespace BWCConfigurationTool.Tests
                 Assert.Equal(adapter.MacAddress, container.Resolve<ISetting>().NetworkInterface);
                 Assert.True(nic.ExistsNic());
             }
+        }
+
+        [Fact]
+        public async Task EvidenceServersAreAddedFoundEditedKeptInTheSettingsAndDeleted()
+        {
+            await using var ude = await UdeServer.StartAsync(IPAddress.Loopback);
+            var address = $"127.0.0.1:{ude.Port}";
+            var (factory, db, setting) = ShowHome();
+
+            var api = factory.CreateUdeApi(address, "Area1");
+            Assert.Null(db.Find(api));
+            Assert.True(await api.Connect(true, CancellationToken.None));
+            db.Add(api);
+            var server = db.Find(factory.CreateUdeApi(address, "Area1"));
+            Assert.Same(api, server.Interface);
+
+            // Edit: the dialog's new interface replaces the old one.
+            var edited = factory.CreateUdeApi(address, "Area2");
+            Assert.True(await edited.Connect(true, CancellationToken.None));
+            server.SetInterface(edited);
+            Assert.Null(db.Find(factory.CreateUdeApi(address, "Area1")));
+            Assert.Same(server, db.Find(factory.CreateUdeApi(address, "Area2")));
+
+            // The settings keep the server list; the next run rebuilds it from them.
+            setting.SaveConfiguration(db);
+            var next = new Setting();
+            next.LoadConfiguration();
+            var nextDb = new DbManager(factory, next);
+            nextDb.RegistSetting();
+            Assert.Equal(("127.0.0.1:" + ude.Port, "Area2"),
+                (((IUdeApi)nextDb.ServerList.Single().Interface).Address, ((IUdeApi)nextDb.ServerList.Single().Interface).BoArea));
+
+            db.Delete(server);
+            Assert.Empty(db.ServerList);
+        }
+
+        [Fact]
+        public async Task CamerasInACsvFileAreEnrolledWithEveryConnectedServer()
+        {
+            await using var ude = await UdeServer.StartAsync(IPAddress.Loopback);
+            var (factory, db, setting) = ShowHome();
+            setting.OverwriteCameraIDWithSerial = true;
+            var api = factory.CreateUdeApi($"127.0.0.1:{ude.Port}", "Area1");
+            db.Add(api);
+            var dir = Directory.CreateTempSubdirectory("bwc-csv-").FullName;
+            File.WriteAllLines(Path.Combine(dir, "cameras.csv"), new[] { "BWC4000,SN0001,02-00-00-00-00-01", "not,a camera", "" });
+            File.WriteAllLines(Path.Combine(dir, "empty.csv"), new[] { "model;serial;mac" });
+
+            Assert.Equal(RegistBwcErrorCode.NoDevice, await db.RegistBwc(await StorageFile.GetFileFromPathAsync(Path.Combine(dir, "empty.csv"))));
+            // Not connected yet: nothing is sent.
+            Assert.Equal(RegistBwcErrorCode.None, await db.RegistBwc(await StorageFile.GetFileFromPathAsync(Path.Combine(dir, "cameras.csv"))));
+            Assert.Empty(ude.Transactions);
+
+            Assert.True(await db.ConnectAll(null));
+            Assert.Equal(RegistBwcErrorCode.None, await db.RegistBwc(await StorageFile.GetFileFromPathAsync(Path.Combine(dir, "cameras.csv"))));
+            var create = ude.Transactions.First(t => t.Name == "CreateMinorAsset");
+            Assert.Equal("SN0001:BWC4000:SN0001", create["assetName"]);
+            Assert.Equal("02:00:00:00:00:01", ude.Transactions.First(t => t.Name == "UpdateAttribute")["MAC address"]);
+
+            ude.StatusCode = 500;
+            Assert.Equal(RegistBwcErrorCode.Failed, await db.RegistBwc(await StorageFile.GetFileFromPathAsync(Path.Combine(dir, "cameras.csv"))));
+        }
+
+        // As App and ViewService.ShowHome register them.
+        private static (IFactory, IDbManager, ISetting) ShowHome()
+        {
+            App.Container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
+            App.Container.RegisterType<IFactory, Factory>(new ContainerControlledLifetimeManager());
+            App.Container.RegisterType<IDbManager, DbManager>(new ContainerControlledLifetimeManager());
+            return (App.Container.Resolve<IFactory>(), App.Container.Resolve<IDbManager>(), App.Container.Resolve<ISetting>());
         }
     }
 }
