@@ -196,7 +196,11 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 try
                 {
                     _assignedIpAddress = 0;
-                    await _ipSetup.Start((data) => detectedBwcList.Add(data), token, exception =>
+                    // 各BWCはLOOKUPの度に応答するので、同じMACアドレスは一度だけ登録する
+                    await _ipSetup.Start((data) =>
+                    {
+                        if (!detectedBwcList.Any(x => x.MacAddress.SequenceEqual(data.MacAddress))) detectedBwcList.Add(data);
+                    }, token, exception =>
                     {
                         AppLogger.Error($"IpSetup error.", exception);
                     });
