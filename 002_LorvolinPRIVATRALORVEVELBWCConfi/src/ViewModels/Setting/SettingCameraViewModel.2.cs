@@ -1,6 +1,6 @@
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using System;
@@ -37,6 +37,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
 
             _config = App.Container.Resolve<IBwc>("setting").Config;
 
+            // 設定ファイルは "ON"/"OFF" や一覧の文字列 ("Event", "MID" …) を持つため、
+            // bool.Parse / int.Parse ではなく比較と一覧のインデックスで変換する
+
             // ############################################################################################
             // アスペクト比
             // ############################################################################################
@@ -53,8 +56,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             ViewRecord = _config.Config2.StreamSettings.CameraIn[0].CamAudioIn.
                 ToReactivePropertyAsSynchronized(
                     x => x.Record,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             // ############################################################################################
@@ -75,8 +78,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             OsdDate = _config.Config2.StreamSettings.OSD[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.date,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             OsdOfficer.Value = GetOsdIndex();
@@ -119,8 +122,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             RecordMode = _config.Config2.RecordingSettings.
                 ToReactivePropertyAsSynchronized(
                     x => x.RecordingMode,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => RecordingSettingsElement.RecordingModeList.IndexOf(x),
+                    x => RecordingSettingsElement.RecordingModeList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             RecordModeEvent = RecordMode
@@ -134,18 +137,19 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             RecordTime = _config.Config2.RecordingSettings.
                 ToReactivePropertyAsSynchronized(
                     x => x.RecContinueTime,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => RecordingSettingsElement.RecContinueTimeList.IndexOf(x),
+                    x => RecordingSettingsElement.RecContinueTimeList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             // ############################################################################################
             // プリレック
             // ############################################################################################
+            // 画面は一覧のインデックス、設定ファイルは値を持つため、一覧で変換する
             RecordPreVideo = _config.Config2.RecordingSettings.PreRec.
                 ToReactivePropertyAsSynchronized(
                     x => x.video,
-                    x => x,
-                    x => x).
+                    x => RecordingSettingsElement.PreRecElement.secondList.IndexOf(x),
+                    x => RecordingSettingsElement.PreRecElement.secondList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             RecordPreAudio = _config.Config2.RecordingSettings.PreRec.
@@ -173,22 +177,22 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             RecordPower = _config.Config2.RecordingSettings.StartRecording.
                 ToReactivePropertyAsSynchronized(
                     x => x.PowerDisconnection,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             RecordVoice = _config.Config2.RecordingSettings.
                 ToReactivePropertyAsSynchronized(
                     x => x.VoiceRecognition,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             RecordGain = _config.Config2.RecordingSettings.
                 ToReactivePropertyAsSynchronized(
                     x => x.AudioGain,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => RecordingSettingsElement.AudioGainList.IndexOf(x),
+                    x => RecordingSettingsElement.AudioGainList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             // ############################################################################################
@@ -197,15 +201,15 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             _wind = _config.Config2.RecordingSettings.NoiseFilter.AudioWindFilter.
                 ToReactivePropertyAsSynchronized(
                     x => x.value,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             _windFrequency = _config.Config2.RecordingSettings.NoiseFilter.AudioWindFilter.
                ToReactivePropertyAsSynchronized(
                    x => x.CutOffFrequency,
-                   x => x,
-                   x => x).
+                   x => RecordingSettingsElement.NoiseFilterElement.AudioWindFilterElement.CutOffFrequencyList.IndexOf(x),
+                   x => RecordingSettingsElement.NoiseFilterElement.AudioWindFilterElement.CutOffFrequencyList.ElementAtOrDefault(x)).
                AddTo(_disposables);
 
             RecordWind = _wind.CombineLatest(_windFrequency,
@@ -217,7 +221,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                                AddTo(_disposables);
             RecordWind.Subscribe((wind) =>
             {
-                Log.Debug($"record wind filer {wind}");
+                AppLogger.Debug($"record wind filer {wind}");
                 _windFrequency.Value = wind;
             }).
             AddTo(_disposables);
@@ -228,42 +232,42 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Main169Resolution = _config.Config2.StreamSettings.Recording[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.RecordingElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.RecordingElement.resolutionList)).
                 AddTo(_disposables);
 
             Main169Bit = _config.Config2.StreamSettings.Recording[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.RecordingElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.RecordingElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Main169Encord = _config.Config2.StreamSettings.Recording[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
             Main43Resolution = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.RecordingStdElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.RecordingStdElement.resolutionList)).
                 AddTo(_disposables);
 
             Main43Bit = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.RecordingStdElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.RecordingStdElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Main43Encord = _config.Config2.StreamSettings.Recording_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -273,70 +277,70 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Proxy169Save = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.sw,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             Proxy169Resolution = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.ProxyElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.ProxyElement.resolutionList)).
                 AddTo(_disposables);
 
             Proxy169Bit = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.ProxyElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.ProxyElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Proxy169Frame = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.fps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.ProxyElement.fpsList.IndexOf(x),
+                    x => StreamSettingsElement.ProxyElement.fpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Proxy169Encord = _config.Config2.StreamSettings.Proxy[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
             Proxy43Save = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.sw,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             Proxy43Resolution = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.ProxyStdElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.ProxyStdElement.resolutionList)).
                 AddTo(_disposables);
 
             Proxy43Bit = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.ProxyStdElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.ProxyStdElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Proxy43Frame = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.fps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.ProxyStdElement.fpsList.IndexOf(x),
+                    x => StreamSettingsElement.ProxyStdElement.fpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             Proxy43Encord = _config.Config2.StreamSettings.Proxy_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -346,14 +350,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             StreamStreaming169 = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.sw,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
             StreamStreaming43 = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.sw,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             StreamStreaming = ViewAspect.CombineLatest(StreamStreaming169,StreamStreaming43,
@@ -363,6 +367,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // ############################################################################################
             // マイク転送
             // ############################################################################################
+            // StreamAudio は下の購読より先に作る (購読は現在値ですぐ呼ばれる)
+            StreamAudio = _config.Config2.StreamSettings.CameraIn[0].CamAudioIn.
+                ToReactivePropertyAsSynchronized(
+                    x => x.Stream,
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
+                AddTo(_disposables);
+
             StreamStreaming.Subscribe(streamBoolean =>
             {
                 if((streamBoolean)&&
@@ -373,36 +385,29 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             })
             .AddTo(_disposables);
 
-            StreamAudio = _config.Config2.StreamSettings.CameraIn[0].CamAudioIn.
-                ToReactivePropertyAsSynchronized(
-                    x => x.Stream,
-                    x => Convert.ToBoolean(x),
-                    x => x.ToString()).
-                AddTo(_disposables);
-
             Stream169Resolution = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.StreamingElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.StreamingElement.resolutionList)).
                 AddTo(_disposables);
 
             Stream169Bit = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.StreamingElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.StreamingElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
             Stream169Frame = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.fps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.StreamingElement.fpsList.IndexOf(x),
+                    x => StreamSettingsElement.StreamingElement.fpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
             Stream169Encord = _config.Config2.StreamSettings.Streaming[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -412,28 +417,28 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Stream43Resolution = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.resolution,
-                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x),
-                    x => SettingCameraComboBoxViewModel.ResolutionValue(x)).
+                    x => SettingCameraComboBoxViewModel.ResolutionIntValue(x, StreamSettingsElement.StreamingStdElement.resolutionList),
+                    x => SettingCameraComboBoxViewModel.ResolutionValue(x, StreamSettingsElement.StreamingStdElement.resolutionList)).
                 AddTo(_disposables);
 
             Stream43Bit = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.bps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.StreamingStdElement.bpsList.IndexOf(x),
+                    x => StreamSettingsElement.StreamingStdElement.bpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
             
             Stream43Frame = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.fps,
-                    x => x,
-                    x => x).
+                    x => StreamSettingsElement.StreamingStdElement.fpsList.IndexOf(x),
+                    x => StreamSettingsElement.StreamingStdElement.fpsList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
             
             Stream43Encord = _config.Config2.StreamSettings.Streaming_Aspect_Std[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.VideoEncoding,
-                    x => x,
+                    (int x) => x,
                     x => x).
                 AddTo(_disposables);
 
@@ -443,43 +448,43 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             CameraAgc = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.AGC,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => CameraSettingsElement.CHElement.AGCList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.AGCList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             CameraBlack = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.BlackStretch,
-                    x => bool.Parse(x),
-                    x => x.ToString()).
+                    x => (x == "ON"),
+                    x => (x ? "ON" : "OFF")).
                 AddTo(_disposables);
 
             CameraDayNight = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.DayNight,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => CameraSettingsElement.CHElement.DayNightList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.DayNightList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             CameraSharpness = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.Sharpness,
-                    x => x,
-                    x => x).
+                    x => CameraSettingsElement.CHElement.SharpnessList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.SharpnessList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
            CameraBrightness = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.Brightness,
-                    x => x,
-                    x => x).
+                    x => CameraSettingsElement.CHElement.BrightnessList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.BrightnessList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             CameraImageStabilization = _config.Config2.CameraSettings.CH[0].
                 ToReactivePropertyAsSynchronized(
                     x => x.ImageStabilization,
-                    x => int.Parse(x),
-                    x => x.ToString()).
+                    x => CameraSettingsElement.CHElement.ImageStabilizationList.IndexOf(x),
+                    x => CameraSettingsElement.CHElement.ImageStabilizationList.ElementAtOrDefault(x)).
                 AddTo(_disposables);
 
             // 録画プリタイム
@@ -607,11 +612,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             Main169Bit.
                 CombineLatest(Main43Bit, VisibilityAspect169, (bit169Value, bit43Value, visibilityValue) =>
                 {
-                    return visibilityValue == Visibility.Visible ? bit169Value : bit43Value;
+                    // インデックスをビットレート値に変換して渡す
+                    return visibilityValue == Visibility.Visible
+                        ? StreamSettingsElement.RecordingElement.bpsList.ElementAtOrDefault(bit169Value)
+                        : StreamSettingsElement.RecordingStdElement.bpsList.ElementAtOrDefault(bit43Value);
                 }
                 ).Subscribe(bitValue =>
                 {
-                    RecordBitChange(bitValue);
+                    UpdateRecordPreVideo(bitValue);
                 })
                 .AddTo(_disposables);
 
@@ -620,7 +628,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // ############################################################################################
             RecordPreVideo.Subscribe(video =>
             {
-                RecordPreVideoTimeChange(video);
+                UpdateMain169Bit(video);
             })
             .AddTo(_disposables);
 
@@ -631,7 +639,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             }
             ).Subscribe(valueTuple =>
             {
-                BitChangeMain169(valueTuple.Item1, valueTuple.Item2);
+                UpdateMain169(valueTuple);
             })
             .AddTo(_disposables);
 
@@ -645,7 +653,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeMain43(valueTuple.Item1, valueTuple.Item2);
+                    UpdateMain43(valueTuple);
                 })
                 .AddTo(_disposables);
 
@@ -656,7 +664,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeProxy169(valueTuple.Item1, valueTuple.Item2);
+                    UpdateProxy169(valueTuple);
                 })
                 .AddTo(_disposables);
 
@@ -667,7 +675,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeProxy43(valueTuple.Item1, valueTuple.Item2);
+                    UpdateProxy43(valueTuple);
                 })
                 .AddTo(_disposables);
 
@@ -678,7 +686,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeStream169(valueTuple.Item1, valueTuple.Item2);
+                    UpdateStream169(valueTuple);
                 })
                 .AddTo(_disposables);
 
@@ -689,7 +697,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 }
                 ).Subscribe(valueTuple =>
                 {
-                    BitChangeStream43(valueTuple.Item1, valueTuple.Item2);
+                    UpdateStream43(valueTuple);
                 })
                 .AddTo(_disposables);
 
