@@ -22,7 +22,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.BWCConfigurationTool
         }
         private global::System.Object Activate_19_ExportItemSelection()
         {
-            return new ExportItemSelection();
+            return new global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.ExportItemSelection();
         }
         private global::System.Object Activate_25_EulaView()
         {

@@ -3,8 +3,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.BWCConfigurationTool
     using System;
     using System.Runtime.CompilerServices;
 
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 10.0.17.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     internal partial class XamlTypeInfoProvider
     {
         private global::Windows.UI.Xaml.Markup.IXamlType CreateXamlType(int typeIndex)

@@ -24,7 +24,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.BWCConfigurationTool
             _typeNameTable[16] = "Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.DetectionIpView";
             _typeNameTable[17] = "Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog.DetectionIpViewModel";
             _typeNameTable[18] = "Prism.Mvvm.BindableBase";
-            _typeNameTable[19] = "Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ExportItemSelection";
+            _typeNameTable[19] = "Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.ExportItemSelection";
             _typeNameTable[20] = "Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.NWIdPassView";
             _typeNameTable[21] = "Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.BwcIdPassView";
             _typeNameTable[22] = "Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.SettingApEditView";
@@ -152,7 +152,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.BWCConfigurationTool
             _typeTable[16] = typeof(global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.DetectionIpView);
             _typeTable[17] = typeof(global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog.DetectionIpViewModel);
             _typeTable[18] = typeof(global::Prism.Mvvm.BindableBase);
-            _typeTable[19] = typeof(global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ExportItemSelection);
+            _typeTable[19] = typeof(global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.ExportItemSelection);
             _typeTable[20] = typeof(global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.NWIdPassView);
             _typeTable[21] = typeof(global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.BwcIdPassView);
             _typeTable[22] = typeof(global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog.SettingApEditView);

@@ -1,8 +1,8 @@
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2.ServerSettingsElement.BESElement;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2.WirelessSettingsElement;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2.ServerSettingsElement.BESElement;
+using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2.WirelessSettingsElement;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog;
@@ -253,7 +253,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels
             if (setting is not null)
             {
                 bool hide = setting.EulaHide;
-                App.Container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
+                App.Container.RegisterType<ISetting, Models.Setting>(new ContainerControlledLifetimeManager());
                 App.Container.Resolve<ISetting>().EulaHide = hide;
             }
 
@@ -341,6 +341,12 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels
             var telmoWindow = SystemNavigationManagerPreview.GetForCurrentView();
             telmoWindow.CloseRequested -= ProgressPage_CloseRequested;
             telmoWindow.CloseRequested += ProgressPage_CloseRequested;
+        }
+
+        private void UnRegistConfirmClose()
+        {
+            var telmoWindow = SystemNavigationManagerPreview.GetForCurrentView();
+            telmoWindow.CloseRequested -= ProgressPage_CloseRequested;
         }
 
         /// <summary>

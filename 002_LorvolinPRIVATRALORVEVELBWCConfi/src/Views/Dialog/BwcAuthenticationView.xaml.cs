@@ -1,6 +1,4 @@
-using Basic.Log;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Progress.WorkScripts;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;

@@ -5,7 +5,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Dialog
     using Windows.UI.Xaml;
     using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog;
     using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-    using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2.WirelessSettingsElement;
+    using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc.Config2.WirelessSettingsElement;
 
     internal sealed partial class SettingApEditView : Windows.UI.Xaml.Controls.ContentDialog
     {

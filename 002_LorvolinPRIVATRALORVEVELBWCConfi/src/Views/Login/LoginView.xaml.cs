@@ -3,7 +3,6 @@
  * so clicking the button and pressing Enter in either field take the same login path.
  */
 using System.Reactive;
-using Microsoft.Toolkit.Uwp;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Input;

@@ -16,6 +16,15 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
         SettingAccountViewModel VM;
         Helpers.DispMode dispMode;
 
+        public SettingAccountView()
+        {
+            VM = new SettingAccountViewModel();
+            dispMode = new Helpers.DispMode();
+            this.InitializeComponent();
+            DataContext = VM;
+            Unloaded += ph;
+        }
+
         private void ph(object s, RoutedEventArgs e)
         {
             VM.Dispose();

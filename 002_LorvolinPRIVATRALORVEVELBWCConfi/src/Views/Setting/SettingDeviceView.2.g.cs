@@ -12,12 +12,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
         {
             private partial class SettingDeviceView_obj1_BindingsTracking
             {
-                private global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting.SettingDeviceViewModel cache_VM;
-                private global::Reactive.Bindings.ReactiveProperty<int> cache_VM_OthersAutoConfig;
-                private global::Reactive.Bindings.ReactiveProperty<int> cache_VM_OthersAutoFirm;
-                private global::Reactive.Bindings.ReactiveProperty<bool> cache_VM_OthersHolster2;
-                private global::Reactive.Bindings.ReactiveProperty<bool> cache_VM_OthersHolster1;
-                private global::Reactive.Bindings.ReactiveProperty<bool> cache_VM_OthersCleraSp;
 
                 public void PropertyChanged_VM(global::System.Object sender, global::System.ComponentModel.PropertyChangedEventArgs e)
                 {

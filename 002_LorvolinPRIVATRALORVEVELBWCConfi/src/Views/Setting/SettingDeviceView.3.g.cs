@@ -10,9 +10,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
         {
             private partial class SettingDeviceView_obj1_BindingsTracking
             {
-                global::Reactive.Bindings.ReactiveProperty<System.Boolean> cache_VM_Vibration;
-                global::Reactive.Bindings.ReactiveProperty<System.Boolean> cache_VM_LedMute;
-                global::Reactive.Bindings.ReactiveProperty<System.Boolean> cache_VM_LedRec;
                 public void UpdateChildListeners_VM_Vibration(global::Reactive.Bindings.ReactiveProperty<System.Boolean> obj)
                 {
                     if (obj != cache_VM_Vibration)

@@ -8,11 +8,8 @@ using Windows.UI;
 using Windows.UI.Popups;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
-using Common;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Repositories;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting;
-using CommunicationController;
 using Unity;
 using Microsoft.Toolkit.Uwp.UI.Controls;
 #nullable enable

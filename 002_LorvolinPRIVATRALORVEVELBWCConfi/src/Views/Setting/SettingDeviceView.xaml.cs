@@ -20,7 +20,11 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
 
         public SettingDeviceView()
         {
+            VM = new SettingDeviceViewModel();
+            dispMode = new DispMode();
             this.InitializeComponent();
+            DataContext = VM;
+            Unloaded += OnUnloaded;
         }
 
         private void OnUnloaded(object s, RoutedEventArgs e)

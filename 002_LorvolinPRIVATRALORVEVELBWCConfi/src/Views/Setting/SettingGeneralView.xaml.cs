@@ -8,6 +8,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
     {
         private SettingGeneralViewModel VM;
 
+        public SettingGeneralView()
+        {
+            VM = new SettingGeneralViewModel();
+            this.InitializeComponent();
+            DataContext = VM;
+            Unloaded += OnUnloaded;
+        }
+
         private void OnUnloaded(object sender, RoutedEventArgs e)
         {
             VM.Dispose();

@@ -8,6 +8,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
     {
         private SettingLicenseViewModel VM;
 
+        public SettingLicenseView()
+        {
+            VM = new SettingLicenseViewModel();
+            this.InitializeComponent();
+            DataContext = VM;
+            Unloaded += pm;
+        }
+
         private void pm(object s, RoutedEventArgs e) => VM.Dispose();
     }
 }

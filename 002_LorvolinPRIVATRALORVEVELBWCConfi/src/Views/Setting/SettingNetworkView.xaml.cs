@@ -5,9 +5,7 @@
  * to its entry's edit, delete and enable commands and shows the entry's name and enabled state.
  */
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.CustomComponent;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting;
-using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Base;
 using Windows.UI.Core;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
@@ -42,17 +40,16 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
         #region コンストラクタ
 
         /// <summary>
-        /// コンストラクタ
+        /// コンストラクタ（SettingView の Frame 遷移で使用）
         /// </summary>
-        /// <param name="viewMode">動作モード</param>
-        /// <param name="displayMode">動作モード</param>
-        public SettingNetworkView(ViewMode viewMode, DispMode displayMode)
+        public SettingNetworkView()
         {
-            // Loads the page markup and wires its handlers, such as Page_Unloaded, so it must run
-            // before anything reads named elements.
+            VM = new SettingNetworkViewModel();
+            this.dispMode = new DispMode();
             this.InitializeComponent();
-            // Only the display mode is kept in a field; viewMode is not stored.
-            this.dispMode = displayMode;
+            ApListView.ItemTemplate = CreateApItemTemplate();
+            DataContext = VM;
+            Unloaded += Page_Unloaded;
         }
 
         #endregion

@@ -17,6 +17,17 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
         private ViewModels.Setting.SettingOfficerViewModel VM;
 
         /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public SettingOfficerView()
+        {
+            VM = new ViewModels.Setting.SettingOfficerViewModel();
+            this.InitializeComponent();
+            DataContext = VM;
+            Unloaded += Page_Unloaded;
+        }
+
+        /// <summary>
         /// ページのアンロード時にViewModelを破棄する
         /// </summary>
         private void Page_Unloaded(object sender, RoutedEventArgs e)

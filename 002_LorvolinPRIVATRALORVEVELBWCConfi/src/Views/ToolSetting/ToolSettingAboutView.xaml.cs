@@ -24,6 +24,17 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.ToolSetting
         /// </summary>
         public ToolSettingAboutViewModel VM;
 
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public ToolSettingAboutView()
+        {
+            this.VM = new ToolSettingAboutViewModel();
+            this.InitializeComponent();
+            this.DataContext = this.VM;
+            this.Unloaded += Page_Unloaded;
+        }
+
         private void Page_Unloaded(Object s, RoutedEventArgs e) => this.VM.Dispose();
     }
 }

@@ -25,6 +25,17 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.ToolSetting
         /// </summary>
         public ToolSettingLogViewModel VM;
 
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public ToolSettingLogView()
+        {
+            this.VM = new ToolSettingLogViewModel();
+            this.InitializeComponent();
+            this.DataContext = this.VM;
+            this.Unloaded += Page_Unloaded;
+        }
+
         private void Page_Unloaded(Object s, RoutedEventArgs e) => this.VM.Dispose();
     }
 }

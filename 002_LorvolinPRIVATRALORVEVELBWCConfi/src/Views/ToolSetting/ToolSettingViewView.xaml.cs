@@ -10,6 +10,15 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.ToolSetting
         public ToolSettingViewViewModel VM;
         private DispMode dispMode;
 
+        public ToolSettingViewView()
+        {
+            this.VM = new ToolSettingViewViewModel();
+            this.dispMode = new DispMode();
+            this.InitializeComponent();
+            this.DataContext = this.VM;
+            this.Unloaded += Page_Unloaded;
+        }
+
         private void Page_Unloaded(object s, RoutedEventArgs e)
         {
             this.VM.Dispose();

@@ -1,0 +1,83 @@
+// Stands in for the UWP XAML compiler's output for Views/ToolSetting/ToolSettingView.xaml (InitializeComponent, named
+// elements, Connect), which that compiler writes on Windows only. The XAML stays the source.
+#pragma warning disable 1591
+
+namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.ToolSetting
+{
+    partial class ToolSettingView : global::Windows.UI.Xaml.Controls.Page,
+        global::Windows.UI.Xaml.Markup.IComponentConnector,
+        global::Windows.UI.Xaml.Markup.IComponentConnector2
+    {
+        private global::Windows.UI.Xaml.Controls.NavigationView NavigationView;
+        private global::Windows.UI.Xaml.Controls.ScrollViewer ContentScroll;
+        private global::Windows.UI.Xaml.Controls.Frame ContentFrame;
+
+        private bool _contentLoaded;
+
+        /// <summary>
+        /// InitializeComponent()
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 10.0.17.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+                return;
+
+            _contentLoaded = true;
+
+            global::System.Uri resourceLocator = new global::System.Uri("ms-appx:///Views/ToolSetting/ToolSettingView.xaml");
+            global::Windows.UI.Xaml.Application.LoadComponent(this, resourceLocator, global::Windows.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
+        }
+
+        /// <summary>
+        /// Connect()
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 10.0.17.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void Connect(int connectionId, object target)
+        {
+            switch(connectionId)
+            {
+            case 1: // Page
+                {
+                    ((global::Windows.UI.Xaml.Controls.Page)(target)).Loaded += this.Page_Loaded;
+                }
+                break;
+            case 2: // NavigationView
+                {
+                    this.NavigationView = (global::Windows.UI.Xaml.Controls.NavigationView)(target);
+                    ((global::Windows.UI.Xaml.Controls.NavigationView)(target)).ItemInvoked += this.NavigationView_ItemInvoked;
+                    ((global::Windows.UI.Xaml.Controls.NavigationView)(target)).BackRequested += this.NavigationView_BackRequested;
+                }
+                break;
+            case 3: // ScrollViewer
+                {
+                    this.ContentScroll = (global::Windows.UI.Xaml.Controls.ScrollViewer)(target);
+                }
+                break;
+            case 4: // Frame
+                {
+                    this.ContentFrame = (global::Windows.UI.Xaml.Controls.Frame)(target);
+                }
+                break;
+            default:
+                break;
+            }
+            this._contentLoaded = true;
+        }
+
+        /// <summary>
+        /// GetBindingConnector(int connectionId, object target)
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 10.0.17.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public global::Windows.UI.Xaml.Markup.IComponentConnector GetBindingConnector(int connectionId, object target)
+        {
+            global::Windows.UI.Xaml.Markup.IComponentConnector returnValue = null;
+            return returnValue;
+        }
+    }
+}
+
+#pragma warning restore 1591
