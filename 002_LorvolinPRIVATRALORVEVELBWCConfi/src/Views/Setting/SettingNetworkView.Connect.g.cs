@@ -14,6 +14,56 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void Connect(int connectionId, object target)
         {
+            switch(connectionId)
+            {
+            case 2: // Grid
+                {
+                    this.MainGrid = (global::Windows.UI.Xaml.Controls.Grid)(target);
+                }
+                break;
+            case 3: // ComboBox
+                {
+                    this.ServerDhcp = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 4: // ComboBox
+                {
+                    this.FeDhcp = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 5: // ComboBox
+                {
+                    this.WlanPriority = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 6: // ListViewEx
+                {
+                    this.ApListView = (global::Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.CustomComponent.ListViewEx)(target);
+                }
+                break;
+            case 7: // ComboBox
+                {
+                    this.UdeDhcp = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 8: // ComboBox
+                {
+                    this.MtuLan = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 9: // ComboBox
+                {
+                    this.MtuUde = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 10: // ComboBox
+                {
+                    this.MtuAp = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            default:
+                break;
+            }
             this._contentLoaded = true;
         }
 

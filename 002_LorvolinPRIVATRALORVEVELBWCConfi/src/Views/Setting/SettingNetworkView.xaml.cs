@@ -47,6 +47,10 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
             VM = new SettingNetworkViewModel();
             this.dispMode = new DispMode();
             this.InitializeComponent();
+            // 選択肢はビューモデルが位置を対応付けている一覧の順
+            foreach (var v in Models.Bwc.Config2.NetworkSettingsElement.modeList) { ServerDhcp.Items.Add(v); FeDhcp.Items.Add(v); UdeDhcp.Items.Add(v); }
+            foreach (var v in Models.Bwc.Config2.WirelessSettingsElement.StationElement.priorityList) { WlanPriority.Items.Add(v); }
+            foreach (var v in Models.Bwc.Config2.ProtocolSettingsElement.MTUElement.MTUList) { MtuLan.Items.Add(v); MtuUde.Items.Add(v); MtuAp.Items.Add(v); }
             ApListView.ItemTemplate = CreateApItemTemplate();
             DataContext = VM;
             Unloaded += Page_Unloaded;
