@@ -14,6 +14,96 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void Connect(int connectionId, object target)
         {
+            switch(connectionId)
+            {
+            case 2: // ComboBox
+                {
+                    this.OthersAutoConfigBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 3: // ComboBox
+                {
+                    this.OthersAutoFirmBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 4: // ComboBox
+                {
+                    this.CovertStartupBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 5: // ComboBox
+                {
+                    this.ClockAutoBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 6: // ComboBox
+                {
+                    this.ClockNotationBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 7: // ComboBox
+                {
+                    this.ClockStyleBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 8: // ComboBox
+                {
+                    this.GpsDistanceBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 9: // ComboBox
+                {
+                    this.GpsIntervalBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 10: // ComboBox
+                {
+                    this.ButtonClassifyMultiBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 11: // ComboBox
+                {
+                    this.ButtonMuteBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 12: // ComboBox
+                {
+                    this.ButtonRecBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 13: // ComboBox
+                {
+                    this.ButtonStartBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 14: // ComboBox
+                {
+                    this.ButtonStartupBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 15: // ComboBox
+                {
+                    this.ButtonStopBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 16: // ComboBox
+                {
+                    this.LcdDisplayTimeBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 17: // ComboBox
+                {
+                    this.LcdBrightnessBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            case 18: // ComboBox
+                {
+                    this.VibrationNotifyBox = (global::Windows.UI.Xaml.Controls.ComboBox)(target);
+                }
+                break;
+            default:
+                break;
+            }
             this._contentLoaded = true;
         }
 

@@ -6,6 +6,24 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
 {
     partial class SettingDeviceView : global::Windows.UI.Xaml.Controls.Page
     {
+        private global::Windows.UI.Xaml.Controls.ComboBox OthersAutoConfigBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox OthersAutoFirmBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox CovertStartupBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ClockAutoBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ClockNotationBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ClockStyleBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox GpsDistanceBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox GpsIntervalBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ButtonClassifyMultiBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ButtonMuteBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ButtonRecBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ButtonStartBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ButtonStartupBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox ButtonStopBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox LcdDisplayTimeBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox LcdBrightnessBox;
+        private global::Windows.UI.Xaml.Controls.ComboBox VibrationNotifyBox;
+
         private bool _contentLoaded;
 
         /// <summary>
