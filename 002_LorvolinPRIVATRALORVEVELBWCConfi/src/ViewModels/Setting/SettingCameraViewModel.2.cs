@@ -108,6 +108,12 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 {
                     OsdOfficer.Value = int.Parse(editText);
                 }
+
+                // 選択したOSD項目と文字数を設定ファイルに反映する (未選択の -1 は反映しない)
+                if (OsdOfficer.Value >= 0)
+                {
+                    UpdateOsdIndex(new Tuple<int, int>(OsdOfficer.Value, valueTupleObj.Item2));
+                }
             })
            .AddTo(_disposables);
 
