@@ -228,7 +228,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             RecordWind.Subscribe((wind) =>
             {
                 AppLogger.Debug($"record wind filer {wind}");
-                _windFrequency.Value = wind;
+                // 0 はフィルタOFF、それ以外はフィルタONと周波数 (.3 の UpdateNoise)
+                UpdateNoise(wind);
             }).
             AddTo(_disposables);
 
@@ -383,6 +384,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
 
             StreamStreaming.Subscribe(streamBoolean =>
             {
+                // 表示中のアスペクト比の配信設定に反映する (.3 の UpdateAspect)
+                UpdateAspect(streamBoolean);
                 if((streamBoolean)&&
                    (!StreamAudio.Value))
                 {
