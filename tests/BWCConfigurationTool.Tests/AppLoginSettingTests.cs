@@ -12,6 +12,7 @@ using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
 using Lorvolin.PRIVATRA.LORVEVEL.UdeApiInterfaceLibrary;
+using Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary;
 using UdeServerStandIn;
 using Unity;
 using Unity.Lifetime;
@@ -218,17 +219,21 @@ namespace BWCConfigurationTool.Tests
             Assert.Null(db.Find(factory.CreateUdeApi(address, "Area1")));
             Assert.Same(server, db.Find(factory.CreateUdeApi(address, "Area2")));
 
+            // A UEMS server takes the same path (its SQL Server is not reached here).
+            db.Add(factory.CreateUemsDb(@"HOST\UEMS", "UemsDb", "encUser", "encPass"));
+
             // The settings keep the server list; the next run rebuilds it from them.
             setting.SaveConfiguration(db);
             var next = new Setting();
             next.LoadConfiguration();
             var nextDb = new DbManager(factory, next);
             nextDb.RegistSetting();
-            Assert.Equal(("127.0.0.1:" + ude.Port, "Area2"),
-                (((IUdeApi)nextDb.ServerList.Single().Interface).Address, ((IUdeApi)nextDb.ServerList.Single().Interface).BoArea));
+            var (udeApi, uems) = ((IUdeApi)nextDb.ServerList[0].Interface, (IUemsDb)nextDb.ServerList[1].Interface);
+            Assert.Equal((address, "Area2"), (udeApi.Address, udeApi.BoArea));
+            Assert.Equal((@"HOST\UEMS", "UemsDb", "encUser", "encPass"), (uems.Instance, uems.Db, uems.EncodingUser, uems.EncodingPassword));
 
             db.Delete(server);
-            Assert.Empty(db.ServerList);
+            Assert.IsAssignableFrom<IUemsDb>(db.ServerList.Single().Interface);
         }
 
         [Fact]
