@@ -318,3 +318,112 @@ namespace BWCConfigurationTool.Tests
         }
     }
 }
+
+namespace BWCConfigurationTool.Tests
+{
+    /// <summary>App 002: the rules the camera jobs rest on (event checks, config conversions, camera status).</summary>
+    public class AppCameraRuleTests
+    {
+        private static Tuple<string, long, string> Item(string name, long size, string text = "") => Tuple.Create(name, size, text);
+
+        private static string Bookmark(string file, int size) =>
+            $"<GENERAL><EVENTINFO><FileList><File size=\"{size}\"><F-Name>{file}</F-Name></File></FileList></EVENTINFO></GENERAL>";
+
+        [Fact]
+        public void CheckContentAnomaly_ReportsMissingAndResizedFiles_NotCompleteEvents()
+        {
+            const string ok = "BWC0001_20240102_030405_0001", resized = "BWC0001_20240102_030405_0002", missing = "BWC0001_20240102_030405_0003";
+            var found = CheckContent.CheckContentAnomaly(new System.Collections.Generic.List<Tuple<string, long, string>>
+            {
+                Item($"{ok}/{ok}w.mp4", 4), Item($"{ok}/{ok}b.xml", 10, Bookmark(ok + "w.mp4", 4)),
+                Item($"{resized}/{resized}w.mp4", 3), Item($"{resized}/{resized}b.xml", 10, Bookmark(resized + "w.mp4", 4)),
+                Item($"{missing}/{missing}b.xml", 10, Bookmark(missing + "w.mp4", 4)),
+            }).ToDictionary(x => x.Key, x => x.Value);
+
+            Assert.Equal(new[] { resized, missing }, found.Keys.OrderBy(x => x));
+            Assert.StartsWith("File size mismatch", found[resized]);
+            Assert.StartsWith("File not exist", found[missing]);
+        }
+
+        [Fact]
+        public void GetBookmarkMetaInfo_GivesASnapshotsTimeAsYearMonthDay()
+        {
+            var meta = CheckContent.GetBookmarkMetaInfo(new System.Collections.Generic.List<Tuple<string, long, string>>
+            {
+                Item("SNAP/SNAPb.xml", 10, "<GENERAL><SNAPSHOT><TS>2024-01-02 03:04:05</TS></SNAPSHOT><BOOKMARK><EVENTTYPE>Arrest</EVENTTYPE></BOOKMARK></GENERAL>"),
+            });
+
+            Assert.Contains(Tuple.Create("SNAP", "RecStartTime", "2024-01-02,03:04:05"), meta);
+            Assert.Contains(Tuple.Create("SNAP", "Classify", "Arrest"), meta);
+        }
+
+        [Fact]
+        public async Task RegistConfig_TakesTheCamerasFileNames_AndRefusesAnIncompleteSet()
+        {
+            var source = new ConfigManager();
+            await source.SetDefault();
+            source.Config2.SystemSettings.CameraID = "CAM-A";
+            var files = (await source.CreateConfig()).Select(x => Tuple.Create(x.Item1.Replace(".xml", "_0123abcd.xml"), x.Item2)).ToList();
+            var target = new ConfigManager();
+
+            Assert.True(await target.RegistConfig(files));
+            target.Config2.SystemSettings.CameraID = "CAM-EDIT";
+            Assert.True(await target.RevertConfig());
+            Assert.Equal("CAM-A", target.Config2.SystemSettings.CameraID);
+
+            Assert.False(await target.RegistConfig(files.Where(x => !x.Item1.StartsWith("config2")).ToList()));
+            Assert.Equal("CAM-A", target.Config2.SystemSettings.CameraID);
+        }
+
+        [Fact]
+        public async Task ConfigOverwrite_KeepsTheCameraIdOrTakesTheSerial_AsTheSettingSays()
+        {
+            var file = new ConfigManager();
+            await file.SetDefault();
+            file.Config2.SystemSettings.CameraID = "FROM-FILE";
+            var files = await file.CreateConfig();
+            var camera = new ConfigManager();
+            await camera.SetDefault();
+            camera.Config2.SystemSettings.CameraID = "CAMERA-ID";
+            camera.Config1.BasicInformation.SerialNumber = "SN0002";
+            var setting = new Setting();
+
+            Assert.True(await camera.RegistConfig(files, new ConfigOverwrite(setting)));
+            Assert.Equal("CAMERA-ID", camera.Config2.SystemSettings.CameraID);
+            setting.OverwriteCameraIDWithSerial = true;
+            camera.Config1.BasicInformation.SerialNumber = "SN0002";
+            Assert.True(await camera.RegistConfig(files, new ConfigOverwrite(setting)));
+            Assert.Equal("SN0002", camera.Config2.SystemSettings.CameraID);
+        }
+
+        [Fact]
+        public void Status_StartsOnlyFromIdleOrDone_AndFinishesRecordTheirErrors()
+        {
+            IBwc bwc = new Bwc(null, null, null, null, false, new ConfigManager(), new Setting(), null, null);
+
+            bwc.SetUpdating();
+            bwc.StartRegist();
+            Assert.Equal(BwcStatusDetail.UpdatingFirmware, bwc.StatusDetail);
+            bwc.FinishUpdate(BwcStatusError.UpdateFirmupFailed);
+            bwc.StartExport();
+            Assert.Equal((BwcStatusDetail.ExportWaiting, BwcStatusError.None), (bwc.StatusDetail, bwc.StatusError));
+            bwc.FinishExport();
+            Assert.Equal((BwcStatusDetail.ExportComplete, BwcStatusError.ExportFailed), (bwc.StatusDetail, bwc.StatusError));
+            bwc.StartRegist();
+            bwc.Regist();   // a dummy camera is never registered
+            bwc.FinishRegist(false);
+            Assert.Equal((BwcStatusDetail.RegistComplete, BwcStatusError.RegisterFailed), (bwc.StatusDetail, bwc.StatusError));
+        }
+
+        [Fact]
+        public async Task DummyCamera_ConnectsWithoutAController_ButHasNothingToRead()
+        {
+            IBwc bwc = new Bwc(null, null, null, null, false, new ConfigManager(), new Setting(), null, null);
+
+            Assert.True(await bwc.Connect(CancellationToken.None, "", ""));
+            Assert.True(await bwc.Authenticate("id", "pass", "uuid", CancellationToken.None));
+            Assert.False(await bwc.UpdateListData(CancellationToken.None, true));
+            Assert.False(await bwc.SyncDate(CancellationToken.None));
+        }
+    }
+}
