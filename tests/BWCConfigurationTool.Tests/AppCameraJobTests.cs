@@ -222,6 +222,24 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
+        public async Task BwcOperationUpdate_UploadsTheFirmware_AndTheCameraRebootsIntoIt()
+        {
+            var firmware = Path.Combine(TempDir(), "bwc4000_2.00.bin");
+            File.WriteAllBytes(firmware, new byte[] { 9, 8, 7 });
+            using var camera = Camera.Start("127.0.0.2", await CameraState());
+            using var manager = Home(setting => setting.UpdateFirmware = true);
+            Assert.True(App.Container.Resolve<ISetting>().SetFirmwareFile(await StorageFile.GetFileFromPathAsync(firmware)));
+            var bwc = await Connected(manager, camera);
+
+            await manager.BwcOperationUpdate(NoProgress, () => Task.FromResult(true), () => Task.CompletedTask);   // the rebooted camera is awaited in the background
+
+            Assert.Equal(new byte[] { 9, 8, 7 }, camera.State.Firmware["bwc4000_2.00.bin"]);
+            Assert.Equal(1, camera.State.RebootCount);
+            Assert.Equal(BwcStatusDetail.UpdatingFirmware, bwc.StatusDetail);
+            Assert.False(bwc.IsNotWaitingUpdate);
+        }
+
+        [Fact]
         public async Task BwcOperationExport_WritesLogsSettingsAndEvents()
         {
             using var camera = Camera.Start("127.0.0.2", await CameraState());
