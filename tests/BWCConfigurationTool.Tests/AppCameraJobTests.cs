@@ -315,15 +315,17 @@ namespace BWCConfigurationTool.Tests
             Assert.False(bwc.IsConnected);
         }
 
-        [Fact]
-        public async Task OfflineConfig_OutputToAFile_ReadsBackTheSameValues()
+        [Theory]
+        [InlineData(".zip")]
+        [InlineData(".cgz")]
+        public async Task OfflineConfig_OutputToAFile_ReadsBackTheSameValues(string extension)
         {
             Home(setting => setting.ExportCameraID = setting.ExportOfficerInfo = setting.ExportField1 = setting.ExportField2 =
                 setting.ExportField3 = setting.ExportField4 = setting.ExportField5 = true);
             var dummy = App.Container.Resolve<IFactory>().CreateBwcDummy();
             await dummy.Config.SetDefault();
             dummy.Config.Config2.SystemSettings.CameraID = "CAM-OFFLINE";
-            var path = Path.Combine(TempDir(), "offline.zip");
+            var path = Path.Combine(TempDir(), "offline" + extension);
             File.WriteAllBytes(path, new byte[0]);
             var file = await StorageFile.GetFileFromPathAsync(path);
 
