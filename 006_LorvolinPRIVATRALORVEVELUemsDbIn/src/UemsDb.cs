@@ -448,7 +448,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary
         {
             // Disconnect must run before _isDisposed is set, because Disconnect itself throws once
             // the flag is true; clearing the event first means no error raised during teardown
-            // reaches a handler.
+            // reaches a handler. A second call (the Server's finalizer after DbManager.Delete) does nothing.
+            if (_isDisposed) return;
             _errorEvent = null;
             Disconnect();
             _isDisposed = true;

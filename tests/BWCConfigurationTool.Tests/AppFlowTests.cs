@@ -230,6 +230,61 @@ namespace BWCConfigurationTool.Tests
             Assert.Equal("cgz", setting.ExportConfigFormat);
         }
 
+        [Fact]
+        public async Task OperationRegister_IsEnabledWhileACameraIsSelectedAndAServerConnected()
+        {
+            await using var ude = await UdeServer.StartAsync(IPAddress.Loopback);
+            Home();
+            var db = Resolve<IDbManager>();
+            using var vm = new OperationRegisterViewModel();
+            await Dummy("SN0001", true);
+            db.Add(Resolve<IFactory>().CreateUdeApi($"127.0.0.1:{ude.Port}", "Area1"));
+            Assert.Equal("OPERATION_ERROR_NOTCONNECT_SERVER".ToLocalized(), vm.RegisterError.Value);
+
+            Assert.True(await db.ConnectAll(null));
+            await Until(() => vm.RegisterCommand.CanExecute());   // the command follows on the scheduler it was made on
+            Assert.True(vm.RegisterCommand.CanExecute());
+            db.DisconnectAll();
+            await Until(() => !vm.RegisterCommand.CanExecute());
+            Assert.False(vm.RegisterCommand.CanExecute());
+        }
+
+        [Fact]
+        public void ADeletedUemsServer_CanBeDisposedAgainByItsFinalizer()
+        {
+            Home();
+            var db = Resolve<IDbManager>();
+            db.Add(Resolve<IFactory>().CreateUemsDb(@"HOST\UEMS", "UemsDb", "", ""));   // not connected: nothing is sent
+            var server = db.ServerList.Single();
+
+            db.Delete(server);
+            server.Dispose();   // as ~Server does once the deleted server is collected
+            Assert.Empty(db.ServerList);
+        }
+
+        [Fact]
+        public void ExportPicker_TicksAllOrNone_AndSortingKeepsTheTicks()
+        {
+            Home();
+            var events = Resolve<IEventManager>().EventList;
+            foreach (var serial in new[] { "SN0001", "SN0003", "SN0002" })
+            {
+                events.Add(new Event(serial, "EV-" + serial, "2024-01-02,03:04:05", "0:00:10", 1, "Traffic", false));
+            }
+            using var vm = new OperationExportPickerViewModel();
+
+            vm.EventList[1].Selected.Value = true;
+            Assert.Null(vm.Selected.Value);
+            vm.Selected.Value = true;
+            Assert.All(events, x => Assert.True(x.Selected));
+
+            events[0].Selected = false;
+            vm.Sorting(vm.TagSerial.Value, false);
+            Assert.Equal(new[] { "SN0003", "SN0002", "SN0001" }, vm.EventList.Select(x => x.SerialNumber.Value));
+            Assert.Equal(new[] { true, true, false }, vm.EventList.Select(x => x.Selected.Value));
+            Assert.Null(vm.Selected.Value);
+        }
+
         /// <summary>The view service: records the screens asked for and answers every dialog with nothing.</summary>
         private sealed class ViewServiceRecorder : IViewService
         {
