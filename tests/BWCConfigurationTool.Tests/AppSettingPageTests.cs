@@ -192,20 +192,24 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
-        public async Task CameraPage_RecordModeAndMicrophone_ReachConfig2()
+        public async Task CameraPage_TwoLineOsdAndWindFilterOff_ReachConfig2()
         {
             var bwc = await Offline();
             using var vm = new SettingCameraViewModel();
 
-            vm.RecordMode.Value = 1;
-            vm.ViewRecord.Value = !vm.ViewRecord.Value;
+            vm.OsdOfficer.Value = Array.IndexOf(Config2.StreamSettingsElement.OSDElement.OptionOSDsList, "cameraid@officerid");
+            vm.OsdMax.Value = 21;   // the letters spin is enabled once an item with the officer ID is chosen
+            vm.RecordWind.Value = 0;
 
-            Assert.Equal(Config2.RecordingSettingsElement.RecordingModeList[1], bwc.Config.Config2.RecordingSettings.RecordingMode);
-            Assert.Equal(vm.ViewRecord.Value ? "ON" : "OFF", bwc.Config.Config2.StreamSettings.CameraIn[0].CamAudioIn.Record);
+            var osd = bwc.Config.Config2.StreamSettings.OSD[0];
+            Assert.Equal("ON", osd.OptionOSD);
+            Assert.Equal(new[] { ("cameraid", 10), ("officerid", 10) }, osd.OptionOSDs.OrderBy(x => x.id).Select(x => (x.item, x.len)));
+            Assert.True(vm.IsOfficerOsd.Value);
+            Assert.Equal("OFF", bwc.Config.Config2.RecordingSettings.NoiseFilter.AudioWindFilter.value);
         }
 
         [Fact]
-        public async Task NetworkPage_StaticLanAddress_ReachesConfig2AsAddress()
+        public async Task NetworkPage_StaticLanAddressAndAddedAccessPoint_ReachConfig2()
         {
             var bwc = await Offline();
             using var vm = new SettingNetworkViewModel();
@@ -213,23 +217,31 @@ namespace BWCConfigurationTool.Tests
 
             vm.ServerDhcp.Value = Array.IndexOf(Config2.NetworkSettingsElement.modeList, "STATIC");
             vm.ServerIp.Value = "192.168.10.20";
+            var before = bwc.Config.Config2.WirelessSettings.Station.APConf.Count;
+            vm.ApAddCommand.Execute();   // the edit dialog answers OK
 
             Assert.Equal("STATIC", lan.mode);
             Assert.Equal(IPAddress.Parse("192.168.10.20"), lan.Static.Addr.IP);
+            var aps = bwc.Config.Config2.WirelessSettings.Station.APConf;
+            Assert.Equal((before + 1, "ON"), (aps.Count, aps.Last().sw));
+            Assert.Same(aps.Last(), vm.ApList.Last().ApConf);
         }
 
         [Fact]
-        public async Task EvidenceServerPage_UdeModeAndPolling_ReachConfig2()
+        public async Task EvidenceServerPage_UdeModePollingAndAddedServer_ReachConfig2()
         {
             var bwc = await Offline();
             using var vm = new SettingEvidenceServerViewModel();
 
             vm.ModeUde.Value = true;
             vm.UemsPolling.Value = 30;
+            var before = bwc.Config.Config2.ServerSettings.BES.BESIP.Count;
+            vm.UemsAddCommand.Execute();   // the edit dialog answers OK
 
             Assert.Equal("UEMS2", bwc.Config.Config2.SystemSettings.EvidenceServer.sw);
             Assert.False(vm.ModeUems.Value);
             Assert.Equal((30000u, "ON"), (bwc.Config.Config2.ProtocolSettings.BEScan.BEScanPeriod.UploadLAN, bwc.Config.Config2.ServerSettings.BES.BEScanEnable.sw));
+            Assert.Equal((before + 1, before + 1), (bwc.Config.Config2.ServerSettings.BES.BESIP.Count, vm.UemsList.Count));
         }
 
         [Fact]
