@@ -245,16 +245,17 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
-        public async Task SmartphonePage_SsidAndChannel_ReachConfig2()
+        public async Task SmartphonePage_SsidAndBand_ReachConfig2()
         {
             var bwc = await Offline();
             using var vm = new SettingSmartphoneViewModel();
 
             vm.SpSsid.Value = "phone-link";
-            vm.WlanCh6.Value = !vm.WlanCh6.Value;
+            vm.WlanBand5.Value = true;   // 5 GHz ticked
 
             Assert.Equal("phone-link", bwc.Config.Config2.WirelessSettings.AP.SSID);
-            Assert.Equal(vm.WlanCh6.Value ? "ON" : "OFF", bwc.Config.Config2.WirelessSettings.AP.ChanList24.ch6);
+            Assert.Equal(1, bwc.Config.Config2.WirelessSettings.AP.Band);
+            Assert.False(vm.WlanBand24.Value);
         }
 
         [Fact]
