@@ -99,9 +99,8 @@ namespace BWCConfigurationTool.Tests
         }
 
         /// <summary>A camera stand-in signed in as detection does, opened on the settings screen.</summary>
-        private static async Task<IBwc> Online(Camera camera)
+        private static async Task<IBwc> Online(IBwcManager manager, Camera camera)
         {
-            var manager = Home();
             var bwc = App.Container.Resolve<IFactory>().CreateBwc(new byte[] { 2, 0, 0, 0, 0, 2 }, "SN0002", "1.00", camera.Address, false);
             bwc.IsSameSubnet = bwc.IsDetected = bwc.Selected = true;
             manager.BwcList.Add(bwc);
@@ -263,7 +262,8 @@ namespace BWCConfigurationTool.Tests
         {
             using var camera = await StartCamera();
             camera.State.Date = new DateTime(2030, 1, 2, 3, 4, 5, DateTimeKind.Utc);
-            await Online(camera);
+            using var manager = Home();
+            await Online(manager, camera);
             using var vm = new SettingServiceViewModel();
 
             vm.GetTimeCommand.Execute();
@@ -280,7 +280,8 @@ namespace BWCConfigurationTool.Tests
         {
             using var camera = await StartCamera();
             camera.State.License = "Licence of camera 2.";
-            await Online(camera);
+            using var manager = Home();
+            await Online(manager, camera);
             using var vm = new SettingLicenseViewModel();
 
             Assert.Equal("Licence of camera 2.", vm.License.Value);
