@@ -40,12 +40,7 @@ namespace BWCConfigurationTool.Tests
         {
             App.Container = new UnityContainer();
             App.Container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IFactory, Factory>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<INic, Nic>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<ISetup, Setup>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IBwcManager, BwcManager>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IEventManager, EventManager>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IDbManager, DbManager>(new ContainerControlledLifetimeManager());
+            AppHomeRegistrations.Register();
             var setting = App.Container.Resolve<ISetting>();
             setting.LoginId = "tool-user";
             setting.LoginPass = "tool-pass";

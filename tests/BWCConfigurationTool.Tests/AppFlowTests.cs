@@ -56,12 +56,7 @@ namespace BWCConfigurationTool.Tests
             {
                 Resolve<ISetting>().LoadConfiguration();
             }
-            App.Container.RegisterType<IFactory, Factory>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<INic, Nic>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<ISetup, Setup>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IBwcManager, BwcManager>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IEventManager, EventManager>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IDbManager, DbManager>(new ContainerControlledLifetimeManager());
+            AppHomeRegistrations.Register();
             var setting = Resolve<ISetting>();
             setting.LoginId = "tool-user";
             setting.LoginPass = "tool-pass";

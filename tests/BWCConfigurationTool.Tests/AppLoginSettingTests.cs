@@ -267,8 +267,7 @@ namespace BWCConfigurationTool.Tests
         private static (IFactory, IDbManager, ISetting) ShowHome()
         {
             App.Container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IFactory, Factory>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IDbManager, DbManager>(new ContainerControlledLifetimeManager());
+            AppHomeRegistrations.Register();
             return (App.Container.Resolve<IFactory>(), App.Container.Resolve<IDbManager>(), App.Container.Resolve<ISetting>());
         }
     }

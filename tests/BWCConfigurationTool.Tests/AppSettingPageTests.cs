@@ -72,12 +72,7 @@ namespace BWCConfigurationTool.Tests
             App.Container = new UnityContainer();
             App.Container.RegisterInstance<IViewService>(new FakeViewService());
             App.Container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IFactory, Factory>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<INic, Nic>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<ISetup, Setup>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IBwcManager, BwcManager>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IEventManager, EventManager>(new ContainerControlledLifetimeManager());
-            App.Container.RegisterType<IDbManager, DbManager>(new ContainerControlledLifetimeManager());
+            AppHomeRegistrations.Register();
             App.Container.Resolve<ISetting>().NetworkInterface = new byte[6];
             return App.Container.Resolve<IBwcManager>();
         }
