@@ -70,7 +70,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 await ExecuteOperation(async () => result = await _connectionController.Reboot(token), token);
                 if (result)
                 {
-                    // as Bwc.3 OperationRebootAsync: the camera restarts, so it is waited for
+                    // the camera restarts, so it is waited for
                     ClearFlagData(true);
                     IsNotWaitingReboot = false;
                     if (CanOperate)
@@ -232,7 +232,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 {
                     try
                     {
-                        // (ResetBnk, which exists nowhere, stood here behind "result == false", which is always true at this point)
                         result = await ExportConfig(await tempConfig.CreateConfig(), outputFile);
                     }
                     catch (Exception e)

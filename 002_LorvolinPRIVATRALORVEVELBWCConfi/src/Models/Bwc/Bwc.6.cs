@@ -64,7 +64,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 await ExecuteOperation(async () =>
                 {
-                    // (CommonCall/UpdateValue exist nowhere: the format goes through 001 SdCardInitialize)
+                    // カメラが SD カードをフォーマットする
                     result = await this._connectionController.SdCardInitialize(token);
 
                     AppLogger.Debug(() => $"RESULT IS {result}");
@@ -115,7 +115,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 await ExecuteOperation(async () =>
                 {
-                    // (SetClock/CommonCall/UpdateValue exist nowhere: the clock is set through 001 SetDate, as Bwc.3 does)
+                    // カメラの時計をこの PC の現在時刻に合わせる
                     result = await _connectionController.SetDate(CommonMethods.DateTimeNow(), token);
 
                     AppLogger.Debug(() => $"RESULT IS {result}");
@@ -179,8 +179,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 await ExecuteOperation(async () =>
                 {
-                    // (SendFile exists nowhere: as Bwc.3 OperationSetZipFirmWareAsync, the file's configs are
-                    // registered over the current ones and applied, and the current ones come back if that fails)
+                    // ファイルのコンフィグを現在のコンフィグに上書き登録して適用し、失敗したら元に戻す
                     var files = await Config.CreateConfig();  //現在のコンフィグ
                     if (files.Count == 0) return;   //コンフィグ取得失敗時
                     var config = await compressFile.ToConfigData();
@@ -227,7 +226,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 }
                 await ExecuteOperation(async () =>
                 {
-                    // (SendFile exists nowhere: the firmware goes up through 001 SetFile, as Bwc.3 OperationSetFirmWareAsync)
+                    // ファームウェアファイルをカメラへ送る
                     var bin = await firmware.ReadToArray();
                     result = await _connectionController.SetFile(new List<Tuple<string, byte[]>>() { new Tuple<string, byte[]>(Path.GetFileName(firmware.Name), bin) }, false, token);
                 }, token);

@@ -53,8 +53,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <summary>BWC再起動</summary>
         public async Task<ErrorCode> BwcOperationReboot(IProgress<float> progress)
         {
-            // (the *Context closure classes exist nowhere: their per-camera bodies are BwcReboot, the registration
-            // body of SendBwcInformation and BwcSdCardInitialize)
             CancellationToken token = _operationCancelTokenSource.Token;
             try
             {

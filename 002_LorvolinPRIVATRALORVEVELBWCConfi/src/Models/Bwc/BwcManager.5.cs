@@ -97,7 +97,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 var configVersions = await ConfigManager.GetConfigVersion(_setting.SettingFile);
                 var bwc = BwcList.FirstOrDefault(
-                    b => configVersions.Contains(b.Config.Model.ToString()));   // (DeviceInfo exists nowhere: the camera's model is its Config.Model)
+                    b => configVersions.Contains(b.Config.Model.ToString()));   // 設定ファイルにコンフィグがある機種のカメラ
                 if (bwc != null)
                 {
                     if (_setting.EnableFirmwareUpdate && _setting.EnableSettingUpdate)
@@ -118,7 +118,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
 
                 using (var semaphore = new SemaphoreSlim(10))
                 {
-                    // (IBwc.Update exists nowhere: the selected cameras are updated by UpdateBwc)
+                    // 選択中のカメラを更新する
                     await UpdateBwc(true, token,
                                 new Progress<float>(
                                     p => progress.Report(progressCount + (p * progressRate))));

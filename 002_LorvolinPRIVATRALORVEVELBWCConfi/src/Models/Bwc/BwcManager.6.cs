@@ -82,7 +82,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     var list = new List<Task>();
                     foreach (var detectedBwc in detectedBwcList)
                     {
-                        var bwc = BwcList.ToList().Find(x => x.MacAddress.SequenceEqual(detectedBwc.MacAddress));   // (Ip/Mac exist nowhere; the reboot cleared IpAddress, so the camera is found by its MAC as RegistBwc does)
+                        var bwc = BwcList.ToList().Find(x => x.MacAddress.SequenceEqual(detectedBwc.MacAddress));   // the reboot cleared IpAddress, so the camera is found by its MAC
                         if (bwc == null) continue;
                         list.Add(ProcessBwc());
                         async Task ProcessBwc()
@@ -251,7 +251,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         {
             var tasks = new List<Task>();
 
-            // (IBwc.Status/BwcStatus exist nowhere: the cameras neither rebooting nor detecting are those of GetBwcLists)
+            // 再起動中でも検出中でもないカメラ
             var bwcs = GetBwcLists(excludeRebooting).ToList();
 
             foreach (var bwc in bwcs)
