@@ -27,7 +27,7 @@ using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 namespace BWCConfigurationTool.Tests
 {
     /// <summary>
-    /// App 002: EULA, tool settings, main commands, default camera credentials, registration with an evidence server
+    /// App 002: sign-in, EULA, tool settings, main commands, default camera credentials, registration with an evidence server
     /// and the operation tabs' enabling rules, through the view models and models as App and ViewService join them.
     /// The screens the view models ask for are recorded by a view service of this file.
     /// </summary>
@@ -108,6 +108,28 @@ namespace BWCConfigurationTool.Tests
             ude.StatusCode = 500;
             Assert.True(await Resolve<IBwcManager>().BwcOperationRegistToBes(new Progress<float>()));
             Assert.Equal((BwcStatusDetail.RegistComplete, BwcStatusError.RegisterFailed), (selected.StatusDetail, selected.StatusError));
+        }
+
+        [Fact]
+        public void Login_OpensHome_ThenTheErrorDialog_ItsLastChance_AndEndsTheAppWhenLockedOut()
+        {
+            var view = AppStart();
+            var login = Resolve<ILogin>();
+            login.SetAuthInfo("admin", "Secret-123");
+            using var vm = new LoginViewModel();
+            vm.User.Value = "admin";
+            Assert.False(vm.LoginCommand.CanExecute());
+
+            foreach (var password in new[] { "Secret-123", "wrong", "wrong", "wrong", "Secret-123" })
+            {
+                vm.Password.Value = password;
+                vm.LoginCommand.Execute();
+            }
+            login.DeleteAuthInfo();
+
+            var loginErrorDialog = nameof(IViewService.ShowLoginErrorDialog);
+            Assert.Equal(new[] { nameof(IViewService.ShowHome), $"{loginErrorDialog}(False)", $"{loginErrorDialog}(False)", $"{loginErrorDialog}(True)",
+                "LOGIN_TERMINATE".ToLocalized(), nameof(IViewService.ExitApplication) }, view.Shown);
         }
 
         [Fact]
@@ -316,7 +338,7 @@ namespace BWCConfigurationTool.Tests
             public Task ShowRegister(ISetting setting = null) => Show(nameof(ShowRegister));
             public Task ShowLogin() => Show(nameof(ShowLogin));
             public Task ShowHome(string id, string password) => Show(nameof(ShowHome));
-            public Task ShowLoginErrorDialog(bool isInitialized) => Show(nameof(ShowLoginErrorDialog));
+            public Task ShowLoginErrorDialog(bool isInitialized) => Show($"{nameof(ShowLoginErrorDialog)}({isInitialized})");
             public Task ShowBwcIdPassNwDialog(IBwc bwc) => Show(nameof(ShowBwcIdPassNwDialog));
             public Task ShowBwcIdPassDialog(IBwc bwc) => Show(nameof(ShowBwcIdPassDialog));
             public Task ShowBwcAuthenticateNwDialog(IBwc bwc) => Show(nameof(ShowBwcAuthenticateNwDialog));

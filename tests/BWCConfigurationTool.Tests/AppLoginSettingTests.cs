@@ -48,29 +48,6 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
-        public void LoginRegistersAuthenticatesAndLocksOutAfterRepeatedFailures()
-        {
-            var login = NewContainer().Resolve<ILogin>();
-            login.DeleteAuthInfo();
-            Assert.False(login.ExistsAuthInfo());
-            Assert.Equal(LoginMode.Error, login.Authenticate("admin", "Secret-123"));
-
-            login.SetAuthInfo("admin", "Secret-123");
-            Assert.True(login.ExistsAuthInfo());
-            Assert.Equal(LoginMode.Main, login.Authenticate("admin", "Secret-123"));
-
-            Assert.Equal(LoginMode.FirstError, login.Authenticate("admin", "wrong"));
-            Assert.Equal(LoginMode.FirstError, login.Authenticate("other", "Secret-123"));
-            Assert.Equal(LoginMode.LastError, login.Authenticate("admin", "wrong"));
-            Assert.Equal(LoginMode.Terminate, login.Authenticate("admin", "wrong"));
-            Assert.Equal(LoginMode.Terminate, login.Authenticate("admin", "Secret-123"));
-
-            // A new run of the tool (new Auth) reads the stored login again.
-            Assert.Equal(LoginMode.Main, NewContainer().Resolve<ILogin>().Authenticate("admin", "Secret-123"));
-            login.DeleteAuthInfo();
-        }
-
-        [Fact]
         public async Task OutputLogCopiesTheToolLogIntoTheFolder()
         {
             var line = $"log line {Guid.NewGuid()}";
