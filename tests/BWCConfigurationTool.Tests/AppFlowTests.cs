@@ -27,8 +27,9 @@ using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 namespace BWCConfigurationTool.Tests
 {
     /// <summary>
-    /// App 002: sign-in, EULA, tool settings, main commands, default camera credentials, registration with an evidence server
-    /// and the operation tabs' enabling rules, through the view models and models as App and ViewService join them.
+    /// App 002: sign-in, EULA, tool settings and log export, main commands, default camera credentials, registration with
+    /// an evidence server and the operation tabs' enabling rules, through the view models and models as App and
+    /// ViewService join them.
     /// The screens the view models ask for are recorded by a view service of this file.
     /// </summary>
     [Collection("AppData")]
@@ -171,6 +172,26 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
+        public async Task ToolSettingLog_ExportCopiesTheToolLogIntoTheChosenFolder()
+        {
+            var view = AppStart();
+            var line = $"log line {Guid.NewGuid()}";
+            AppLogger.Info(line);
+            var dir = Directory.CreateTempSubdirectory("bwc-log-").FullName;
+            using var vm = new ToolSettingLogViewModel();
+
+            vm.ExportCommand.Execute();   // the folder dialog is cancelled
+            Assert.Empty(view.Shown);
+            view.Folder = await StorageFolder.GetFolderFromPathAsync(dir);
+            vm.ExportCommand.Execute();
+
+            var log = Path.Combine(dir, "BWCConfigurationTool.log");
+            await Until(() => File.Exists(log) && File.ReadAllText(log).Contains(line));
+            Assert.Contains(line, File.ReadAllText(log));
+            Assert.Equal(new[] { nameof(IViewService.ExecuteWithProgressRing) }, view.Shown);
+        }
+
+        [Fact]
         public async Task CreateConfig_OpensTheSettingsOfADummyCameraWithTheModelsDefaults()
         {
             var view = Home();
@@ -302,11 +323,14 @@ namespace BWCConfigurationTool.Tests
             Assert.Null(vm.Selected.Value);
         }
 
-        /// <summary>The view service: records the screens asked for and answers every dialog with nothing.</summary>
+        /// <summary>The view service: records the screens asked for, runs the work under a progress ring and answers every
+        /// other dialog with nothing.</summary>
         private sealed class ViewServiceRecorder : IViewService
         {
             public List<string> Shown { get; } = new List<string>();
             public IBwc SettingBwc { get; private set; }
+            /// <summary>What the folder dialog answers.</summary>
+            public IStorageFolder Folder { get; set; }
 
             private Task Show(string screen)
             {
@@ -316,7 +340,7 @@ namespace BWCConfigurationTool.Tests
 
             public void ExitApplication() => Show(nameof(ExitApplication));
             public Task RestartApplication() => Show(nameof(RestartApplication));
-            public Task<IStorageFolder> OpenDialog() => Task.FromResult<IStorageFolder>(null);
+            public Task<IStorageFolder> OpenDialog() => Task.FromResult(Folder);
             public Task<IStorageFile> OpenFile(IStorageFile file, params string[] extension) => Task.FromResult<IStorageFile>(null);
             public Task<IStorageFile> OpenSaveFile(string name, string SystemMode) => Task.FromResult<IStorageFile>(null);
             public Task ShowMessageDialog(string message) => Show(message);
@@ -324,7 +348,11 @@ namespace BWCConfigurationTool.Tests
             public Task<bool> ShowMessageDialog(string message, string primaryText, string secondaryText) => Task.FromResult(false);
             public Task<bool> ShowCheckMessageDialog() => Task.FromResult(false);
             public Task ExecuteWithProgressBar(string text, Func<IProgress<float>, Task> execution, bool isCancelable = false, Func<Task> cancelEvent = null) => Show(text);
-            public Task ExecuteWithProgressRing(Func<Task> execution) => Show(nameof(ExecuteWithProgressRing));
+            public Task ExecuteWithProgressRing(Func<Task> execution)
+            {
+                Shown.Add(nameof(ExecuteWithProgressRing));
+                return execution();
+            }
             public Task ShowIdPassDialog() => Show(nameof(ShowIdPassDialog));
             public Task<IServerInterface> ShowAddServerDialog(IServer server) => Task.FromResult<IServerInterface>(null);
             public Task<NicInfo> ShowNicDialog() => Task.FromResult<NicInfo>(null);

@@ -48,20 +48,6 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
-        public async Task OutputLogCopiesTheToolLogIntoTheFolder()
-        {
-            var line = $"log line {Guid.NewGuid()}";
-            AppLogger.Info(line);
-            var dir = Directory.CreateTempSubdirectory("bwc-log-").FullName;
-
-            await AppLogger.OutputLog(await StorageFolder.GetFolderFromPathAsync(dir));
-
-            var file = Assert.Single(Directory.GetFiles(dir));
-            Assert.Equal("BWCConfigurationTool.log", Path.GetFileName(file));
-            Assert.Contains(line, File.ReadAllText(file));
-        }
-
-        [Fact]
         public void StringConverterDecodesWhatItEncodedOnlyWithTheSameKey()
         {
             var encoded = StringConverterHelper.EncodingStringHelper("camera-password", "adminSecret-123");
