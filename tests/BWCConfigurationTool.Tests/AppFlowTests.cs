@@ -11,6 +11,7 @@ using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels;
+using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Login;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.ToolSetting;
@@ -27,9 +28,9 @@ using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 namespace BWCConfigurationTool.Tests
 {
     /// <summary>
-    /// App 002: sign-in, EULA, tool settings and log export, main commands, default camera credentials, registration with
-    /// an evidence server and the operation tabs' enabling rules, through the view models and models as App and
-    /// ViewService join them.
+    /// App 002: sign-in, EULA, tool settings, log export, adapter choice, main commands, default camera credentials,
+    /// registration with an evidence server and the operation tabs' enabling rules, through the view models and models
+    /// as App and ViewService join them.
     /// The screens the view models ask for are recorded by a view service of this file.
     /// </summary>
     [Collection("AppData")]
@@ -189,6 +190,17 @@ namespace BWCConfigurationTool.Tests
             await Until(() => File.Exists(log) && File.ReadAllText(log).Contains(line));
             Assert.Contains(line, File.ReadAllText(log));
             Assert.Equal(new[] { nameof(IViewService.ExecuteWithProgressRing) }, view.Shown);
+        }
+
+        [Fact]
+        public void NicDialog_LeavesOutTheTestsLoopbackAdapter_WhichDoesNotCountAsChosen()
+        {
+            Home();
+            Resolve<ISetting>().NetworkInterface = new byte[6];   // the adapter the tests open the tool on (127.0.0.1)
+            using var dialog = new NicSelectionViewModel();
+
+            Assert.DoesNotContain(dialog.NicList, x => x.StartsWith("127."));
+            Assert.False(Resolve<INic>().ExistsNic());   // detection asks for an adapter first
         }
 
         [Fact]

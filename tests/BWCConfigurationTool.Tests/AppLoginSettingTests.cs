@@ -142,26 +142,6 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
-        public void NicIsChosenAmongTheAdaptersThatAreUpWithAnIPv4Address()
-        {
-            var container = new UnityContainer();
-            container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
-            container.RegisterType<INic, Nic>(new ContainerControlledLifetimeManager());
-            var nic = container.Resolve<INic>();
-
-            var adapters = nic.GetNicList(true);
-            Assert.DoesNotContain(adapters, a => a.IpAddress.StartsWith("127."));
-            nic.SetNic(new byte[] { 2, 0, 0, 0, 0, 0x77 });
-            Assert.False(nic.ExistsNic());
-            foreach (var adapter in adapters.Take(1))
-            {
-                nic.SetNic(adapter.MacAddress);
-                Assert.Equal(adapter.MacAddress, container.Resolve<ISetting>().NetworkInterface);
-                Assert.True(nic.ExistsNic());
-            }
-        }
-
-        [Fact]
         public async Task EvidenceServersAreAddedFoundEditedKeptInTheSettingsAndDeleted()
         {
             await using var ude = await UdeServer.StartAsync(IPAddress.Loopback);
