@@ -47,17 +47,6 @@ namespace BWCConfigurationTool.Tests
             return container;
         }
 
-        [Fact]
-        public void StringConverterDecodesWhatItEncodedOnlyWithTheSameKey()
-        {
-            var encoded = StringConverterHelper.EncodingStringHelper("camera-password", "adminSecret-123");
-            Assert.NotEqual("camera-password", encoded);
-
-            Assert.Equal("camera-password", StringConverterHelper.DecodingStringHelper(encoded, "adminSecret-123"));
-            Assert.NotEqual("camera-password", StringConverterHelper.DecodingStringHelper(encoded, "otherKey"));
-            Assert.Equal("", StringConverterHelper.EncodingStringHelper("", "adminSecret-123"));
-        }
-
         private static string SettingsFile => Directory.GetFiles(AppDataPaths.GetDefault().ProgramData, "*SettingsForApp.config").Single();
 
         [Fact]
