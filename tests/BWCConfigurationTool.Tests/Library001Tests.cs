@@ -132,41 +132,29 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
-        public async Task GetEvent_WritesSelectedEventsIntoFolder_AndReportsProgress()
+        public async Task GetEvent_WritesSelectedEventsIntoFolder_ReplacingAnEarlierExport_AndReportsProgress()
         {
             using var camera = StartCamera(8);
             camera.State.Events["EV1/movie.mp4"] = new byte[] { 1, 2, 3 };
             camera.State.Events["EV1/info.xml"] = Encoding.UTF8.GetBytes("<info/>");
             camera.State.Events["EV2/movie.mp4"] = new byte[] { 4 };
+            camera.State.Events["EV3/movie.mp4"] = new byte[] { 5 };
             var dir = Directory.CreateTempSubdirectory().FullName;
+            File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "EV3")).FullName, "movie.mp4"), new byte[] { 9, 9 });
             using var controller = await Connect(camera);
             var events = new List<Tuple<string, long, string>>();
             var progress = new Progress();
 
             var folder = await StorageFolder.GetFolderFromPathAsync(dir);
-            var result = await controller.GetEvent(folder, events, None, progress, new[] { "EV1" });
+            var result = await controller.GetEvent(folder, events, None, progress, new[] { "EV1", "EV3" });
 
             Assert.True(result.Item1);
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(dir, "EV1", "movie.mp4")));
+            Assert.Equal(new byte[] { 5 }, File.ReadAllBytes(Path.Combine(dir, "EV3", "movie.mp4")));
             Assert.Equal("<info/>", events.Single(x => x.Item1 == "EV1/info.xml").Item3);
             Assert.False(Directory.Exists(Path.Combine(dir, "EV2")));
-            Assert.Equal(new long[] { 7, 3, 1 }, events.Select(x => x.Item2));
+            Assert.Equal(new long[] { 7, 3, 1, 1 }, events.Select(x => x.Item2));
             Assert.Equal(1f, progress.Values.Last());
-        }
-
-        [Fact]
-        public async Task GetEvent_IntoFolderHoldingTheFiles_ReplacesThem()
-        {
-            using var camera = StartCamera(11);
-            camera.State.Events["EV1/movie.mp4"] = new byte[] { 5 };
-            var dir = Directory.CreateTempSubdirectory().FullName;
-            File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "EV1")).FullName, "movie.mp4"), new byte[] { 1, 2, 3 });
-            using var controller = await Connect(camera);
-
-            var result = await controller.GetEvent(await StorageFolder.GetFolderFromPathAsync(dir), new List<Tuple<string, long, string>>(), None, null, new[] { "EV1" });
-
-            Assert.True(result.Item1);
-            Assert.Equal(new byte[] { 5 }, File.ReadAllBytes(Path.Combine(dir, "EV1", "movie.mp4")));
         }
 
         [Fact]
