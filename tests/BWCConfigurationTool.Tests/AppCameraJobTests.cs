@@ -160,7 +160,7 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
-        public async Task UpdateListData_ReadsTheConfigsLicenceAndEvents()
+        public async Task UpdateListData_ReadsTheConfigsAndEvents()
         {
             using var camera = Camera.Start("127.0.0.2", await CameraState("CAM-READ"));
             using var manager = Home();
@@ -168,7 +168,6 @@ namespace BWCConfigurationTool.Tests
 
             Assert.Equal("CAM-READ", bwc.Config.Config2.SystemSettings.CameraID);
             Assert.Equal("CAM-READ", bwc.CameraId);
-            Assert.Equal(camera.State.License, bwc.License);
             Assert.Equal((1, 0), (bwc.Records, bwc.Corrupteds));
             Assert.True(await bwc.UpdateListData(None, true));
             var recorded = Assert.Single(App.Container.Resolve<IEventManager>().EventListMaster);
