@@ -11,6 +11,7 @@ using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels;
+using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Login;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.ToolSetting;
@@ -27,8 +28,9 @@ using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.Define;
 namespace BWCConfigurationTool.Tests
 {
     /// <summary>
-    /// App 002: EULA, tool settings, main commands, default camera credentials, registration with an evidence server
-    /// and the operation tabs' enabling rules, through the view models and models as App and ViewService join them.
+    /// App 002: sign-in, EULA, tool settings, log export, adapter choice, main commands, default camera credentials,
+    /// registration with an evidence server and the operation tabs' enabling rules, through the view models and models
+    /// as App and ViewService join them.
     /// The screens the view models ask for are recorded by a view service of this file.
     /// </summary>
     [Collection("AppData")]
@@ -111,6 +113,28 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
+        public void Login_OpensHome_ThenTheErrorDialog_ItsLastChance_AndEndsTheAppWhenLockedOut()
+        {
+            var view = AppStart();
+            var login = Resolve<ILogin>();
+            login.SetAuthInfo("admin", "Secret-123");
+            using var vm = new LoginViewModel();
+            vm.User.Value = "admin";
+            Assert.False(vm.LoginCommand.CanExecute());
+
+            foreach (var password in new[] { "Secret-123", "wrong", "wrong", "wrong", "Secret-123" })
+            {
+                vm.Password.Value = password;
+                vm.LoginCommand.Execute();
+            }
+            login.DeleteAuthInfo();
+
+            var loginErrorDialog = nameof(IViewService.ShowLoginErrorDialog);
+            Assert.Equal(new[] { nameof(IViewService.ShowHome), $"{loginErrorDialog}(False)", $"{loginErrorDialog}(False)", $"{loginErrorDialog}(True)",
+                "LOGIN_TERMINATE".ToLocalized(), nameof(IViewService.ExitApplication) }, view.Shown);
+        }
+
+        [Fact]
         public void EulaOk_KeepsTheHideChoice_AndOpensRegisterOrLogin()
         {
             var view = AppStart();
@@ -146,6 +170,37 @@ namespace BWCConfigurationTool.Tests
             var next = new Setting();
             next.LoadConfiguration();
             Assert.Equal((ApplicationTheme.Dark, nameof(BwcModel.WV_BWC4000E)), (next.Theme, next.ConfigModel));
+        }
+
+        [Fact]
+        public async Task ToolSettingLog_ExportCopiesTheToolLogIntoTheChosenFolder()
+        {
+            var view = AppStart();
+            var line = $"log line {Guid.NewGuid()}";
+            AppLogger.Info(line);
+            var dir = Directory.CreateTempSubdirectory("bwc-log-").FullName;
+            using var vm = new ToolSettingLogViewModel();
+
+            vm.ExportCommand.Execute();   // the folder dialog is cancelled
+            Assert.Empty(view.Shown);
+            view.Folder = await StorageFolder.GetFolderFromPathAsync(dir);
+            vm.ExportCommand.Execute();
+
+            var log = Path.Combine(dir, "BWCConfigurationTool.log");
+            await Until(() => File.Exists(log) && File.ReadAllText(log).Contains(line));
+            Assert.Contains(line, File.ReadAllText(log));
+            Assert.Equal(new[] { nameof(IViewService.ExecuteWithProgressRing) }, view.Shown);
+        }
+
+        [Fact]
+        public void NicDialog_LeavesOutTheTestsLoopbackAdapter_WhichDoesNotCountAsChosen()
+        {
+            Home();
+            Resolve<ISetting>().NetworkInterface = new byte[6];   // the adapter the tests open the tool on (127.0.0.1)
+            using var dialog = new NicSelectionViewModel();
+
+            Assert.DoesNotContain(dialog.NicList, x => x.StartsWith("127."));
+            Assert.False(Resolve<INic>().ExistsNic());   // detection asks for an adapter first
         }
 
         [Fact]
@@ -280,11 +335,14 @@ namespace BWCConfigurationTool.Tests
             Assert.Null(vm.Selected.Value);
         }
 
-        /// <summary>The view service: records the screens asked for and answers every dialog with nothing.</summary>
+        /// <summary>The view service: records the screens asked for, runs the work under a progress ring and answers every
+        /// other dialog with nothing.</summary>
         private sealed class ViewServiceRecorder : IViewService
         {
             public List<string> Shown { get; } = new List<string>();
             public IBwc SettingBwc { get; private set; }
+            /// <summary>What the folder dialog answers.</summary>
+            public IStorageFolder Folder { get; set; }
 
             private Task Show(string screen)
             {
@@ -294,7 +352,7 @@ namespace BWCConfigurationTool.Tests
 
             public void ExitApplication() => Show(nameof(ExitApplication));
             public Task RestartApplication() => Show(nameof(RestartApplication));
-            public Task<IStorageFolder> OpenDialog() => Task.FromResult<IStorageFolder>(null);
+            public Task<IStorageFolder> OpenDialog() => Task.FromResult(Folder);
             public Task<IStorageFile> OpenFile(IStorageFile file, params string[] extension) => Task.FromResult<IStorageFile>(null);
             public Task<IStorageFile> OpenSaveFile(string name, string SystemMode) => Task.FromResult<IStorageFile>(null);
             public Task ShowMessageDialog(string message) => Show(message);
@@ -302,7 +360,11 @@ namespace BWCConfigurationTool.Tests
             public Task<bool> ShowMessageDialog(string message, string primaryText, string secondaryText) => Task.FromResult(false);
             public Task<bool> ShowCheckMessageDialog() => Task.FromResult(false);
             public Task ExecuteWithProgressBar(string text, Func<IProgress<float>, Task> execution, bool isCancelable = false, Func<Task> cancelEvent = null) => Show(text);
-            public Task ExecuteWithProgressRing(Func<Task> execution) => Show(nameof(ExecuteWithProgressRing));
+            public Task ExecuteWithProgressRing(Func<Task> execution)
+            {
+                Shown.Add(nameof(ExecuteWithProgressRing));
+                return execution();
+            }
             public Task ShowIdPassDialog() => Show(nameof(ShowIdPassDialog));
             public Task<IServerInterface> ShowAddServerDialog(IServer server) => Task.FromResult<IServerInterface>(null);
             public Task<NicInfo> ShowNicDialog() => Task.FromResult<NicInfo>(null);
@@ -316,7 +378,7 @@ namespace BWCConfigurationTool.Tests
             public Task ShowRegister(ISetting setting = null) => Show(nameof(ShowRegister));
             public Task ShowLogin() => Show(nameof(ShowLogin));
             public Task ShowHome(string id, string password) => Show(nameof(ShowHome));
-            public Task ShowLoginErrorDialog(bool isInitialized) => Show(nameof(ShowLoginErrorDialog));
+            public Task ShowLoginErrorDialog(bool isInitialized) => Show($"{nameof(ShowLoginErrorDialog)}({isInitialized})");
             public Task ShowBwcIdPassNwDialog(IBwc bwc) => Show(nameof(ShowBwcIdPassNwDialog));
             public Task ShowBwcIdPassDialog(IBwc bwc) => Show(nameof(ShowBwcIdPassDialog));
             public Task ShowBwcAuthenticateNwDialog(IBwc bwc) => Show(nameof(ShowBwcAuthenticateNwDialog));

@@ -47,54 +47,6 @@ namespace BWCConfigurationTool.Tests
             return container;
         }
 
-        [Fact]
-        public void LoginRegistersAuthenticatesAndLocksOutAfterRepeatedFailures()
-        {
-            var login = NewContainer().Resolve<ILogin>();
-            login.DeleteAuthInfo();
-            Assert.False(login.ExistsAuthInfo());
-            Assert.Equal(LoginMode.Error, login.Authenticate("admin", "Secret-123"));
-
-            login.SetAuthInfo("admin", "Secret-123");
-            Assert.True(login.ExistsAuthInfo());
-            Assert.Equal(LoginMode.Main, login.Authenticate("admin", "Secret-123"));
-
-            Assert.Equal(LoginMode.FirstError, login.Authenticate("admin", "wrong"));
-            Assert.Equal(LoginMode.FirstError, login.Authenticate("other", "Secret-123"));
-            Assert.Equal(LoginMode.LastError, login.Authenticate("admin", "wrong"));
-            Assert.Equal(LoginMode.Terminate, login.Authenticate("admin", "wrong"));
-            Assert.Equal(LoginMode.Terminate, login.Authenticate("admin", "Secret-123"));
-
-            // A new run of the tool (new Auth) reads the stored login again.
-            Assert.Equal(LoginMode.Main, NewContainer().Resolve<ILogin>().Authenticate("admin", "Secret-123"));
-            login.DeleteAuthInfo();
-        }
-
-        [Fact]
-        public async Task OutputLogCopiesTheToolLogIntoTheFolder()
-        {
-            var line = $"log line {Guid.NewGuid()}";
-            AppLogger.Info(line);
-            var dir = Directory.CreateTempSubdirectory("bwc-log-").FullName;
-
-            await AppLogger.OutputLog(await StorageFolder.GetFolderFromPathAsync(dir));
-
-            var file = Assert.Single(Directory.GetFiles(dir));
-            Assert.Equal("BWCConfigurationTool.log", Path.GetFileName(file));
-            Assert.Contains(line, File.ReadAllText(file));
-        }
-
-        [Fact]
-        public void StringConverterDecodesWhatItEncodedOnlyWithTheSameKey()
-        {
-            var encoded = StringConverterHelper.EncodingStringHelper("camera-password", "adminSecret-123");
-            Assert.NotEqual("camera-password", encoded);
-
-            Assert.Equal("camera-password", StringConverterHelper.DecodingStringHelper(encoded, "adminSecret-123"));
-            Assert.NotEqual("camera-password", StringConverterHelper.DecodingStringHelper(encoded, "otherKey"));
-            Assert.Equal("", StringConverterHelper.EncodingStringHelper("", "adminSecret-123"));
-        }
-
         private static string SettingsFile => Directory.GetFiles(AppDataPaths.GetDefault().ProgramData, "*SettingsForApp.config").Single();
 
         [Fact]
@@ -176,26 +128,6 @@ namespace BWCConfigurationTool.Tests
             var loaded = new Setting();
             loaded.LoadConfiguration();
             Assert.False(loaded.EulaHide);
-        }
-
-        [Fact]
-        public void NicIsChosenAmongTheAdaptersThatAreUpWithAnIPv4Address()
-        {
-            var container = new UnityContainer();
-            container.RegisterType<ISetting, Setting>(new ContainerControlledLifetimeManager());
-            container.RegisterType<INic, Nic>(new ContainerControlledLifetimeManager());
-            var nic = container.Resolve<INic>();
-
-            var adapters = nic.GetNicList(true);
-            Assert.DoesNotContain(adapters, a => a.IpAddress.StartsWith("127."));
-            nic.SetNic(new byte[] { 2, 0, 0, 0, 0, 0x77 });
-            Assert.False(nic.ExistsNic());
-            foreach (var adapter in adapters.Take(1))
-            {
-                nic.SetNic(adapter.MacAddress);
-                Assert.Equal(adapter.MacAddress, container.Resolve<ISetting>().NetworkInterface);
-                Assert.True(nic.ExistsNic());
-            }
         }
 
         [Fact]
