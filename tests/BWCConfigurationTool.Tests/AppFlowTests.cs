@@ -193,14 +193,19 @@ namespace BWCConfigurationTool.Tests
         }
 
         [Fact]
-        public void NicDialog_LeavesOutTheTestsLoopbackAdapter_WhichDoesNotCountAsChosen()
+        public async Task Detect_FirstTakesTheAdapterChosenInTheNicDialog_NeverLoopback()
         {
-            Home();
-            Resolve<ISetting>().NetworkInterface = new byte[6];   // the adapter the tests open the tool on (127.0.0.1)
-            using var dialog = new NicSelectionViewModel();
+            var view = Home();
+            Resolve<ISetting>().NetworkInterface = new byte[6];   // loopback's: no adapter the dialog offers
+            view.NicChoice = "bwcnic0";   // made by .ci/test-nic
+            using var vm = new MainCommandViewModel();
 
-            Assert.DoesNotContain(dialog.NicList, x => x.StartsWith("127."));
-            Assert.False(Resolve<INic>().ExistsNic());   // detection asks for an adapter first
+            vm.UpdateCommand.Execute();
+            await Until(() => view.Shown.Contains("PROGRESS_DETECTION_MESSAGE".ToLocalized()));
+
+            var chosen = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces().Single(x => x.Name == "bwcnic0");
+            Assert.Equal(chosen.GetPhysicalAddress().GetAddressBytes(), Resolve<ISetting>().NetworkInterface);
+            Assert.DoesNotContain(view.NicOffered, x => x.StartsWith("127."));
         }
 
         [Fact]
@@ -367,7 +372,17 @@ namespace BWCConfigurationTool.Tests
             }
             public Task ShowIdPassDialog() => Show(nameof(ShowIdPassDialog));
             public Task<IServerInterface> ShowAddServerDialog(IServer server) => Task.FromResult<IServerInterface>(null);
-            public Task<NicInfo> ShowNicDialog() => Task.FromResult<NicInfo>(null);
+            /// <summary>The adapter the NIC dialog picks, by name, and the adapters it offered.</summary>
+            public string NicChoice { get; set; }
+            public List<string> NicOffered { get; } = new List<string>();
+            public Task<NicInfo> ShowNicDialog()
+            {
+                using var dialog = new NicSelectionViewModel();
+                NicOffered.AddRange(dialog.NicList);
+                dialog.SelectedIndex.Value = NicOffered.FindIndex(x => x.EndsWith(" - " + NicChoice));
+                dialog.OkCommand.Execute();
+                return Task.FromResult(dialog.SelectedNicInfo);
+            }
             public Task<bool> ShowSettingChangedDialog(string title, bool restartFlag) => Task.FromResult(false);
             public Task ShowToolSetting() => Show(nameof(ShowToolSetting));
             public Task ShowSetting(IBwc bwc)
