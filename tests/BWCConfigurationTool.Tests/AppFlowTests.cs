@@ -240,6 +240,8 @@ namespace BWCConfigurationTool.Tests
             vm.OkCommand.Execute();
             Assert.Equal(("nw-id", "Nw-pass-12", "admin", "Admin-pass-12"), (manager.NwAuthId, manager.NwAuthPass, manager.AuthId, manager.AuthPass));
             Resolve<ISetting>().SaveConfiguration(Resolve<IDbManager>());
+            var saved = File.ReadAllText(Directory.GetFiles(Windows.Storage.AppDataPaths.GetDefault().ProgramData, "*SettingsForApp.config").Single());
+            Assert.DoesNotContain("Admin-pass-12", saved);   // kept encoded
 
             Home(load: true);
             var next = Resolve<IBwcManager>();
