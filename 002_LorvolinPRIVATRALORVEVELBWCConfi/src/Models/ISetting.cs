@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Windows.UI.Xaml;
@@ -76,10 +75,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
         void SetExportOutputFolder(IStorageFolder folder);
         void SetExportMainOutputFolder(IStorageFolder folder);
         string GetUUID();
-        string Uuid { get; }
-        List<string> SetBwcConfigVersions { get; set; }
-        string SelectedConfigVersion { get; set; }
-        string WorkFolder { get; }
 
     }
 }

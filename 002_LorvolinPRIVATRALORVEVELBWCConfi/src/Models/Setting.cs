@@ -6,7 +6,6 @@ using Lorvolin.PRIVATRA.LORVEVEL.UemsDbInterfaceLibrary;
 using Prism.Mvvm;
 
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -872,36 +871,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
             }
             ExportMainOutputFolder = folder;
         }
-
-        /// <summary>
-        /// このツールのUUID (GetUUID)
-        /// </summary>
-        public string Uuid => GetUUID();
-
-        /// <summary>
-        /// 選択中のBWCが持つ設定バージョン (多い順)
-        /// </summary>
-        private List<string> _setBwcConfigVersions = new List<string>();
-        public List<string> SetBwcConfigVersions
-        {
-            get => _setBwcConfigVersions;
-            set => SetProperty(ref _setBwcConfigVersions, value);
-        }
-
-        /// <summary>
-        /// 適用する設定バージョン
-        /// </summary>
-        private string _selectedConfigVersion = "";
-        public string SelectedConfigVersion
-        {
-            get => _selectedConfigVersion;
-            set => SetProperty(ref _selectedConfigVersion, value);
-        }
-
-        /// <summary>
-        /// 作業フォルダ (設定ファイルと同じ場所の Work)
-        /// </summary>
-        public string WorkFolder => Path.Combine(Path.GetDirectoryName(_bwcConfigurationToolv2_Config), "Work");
 
         public string GetUUID()
         {
