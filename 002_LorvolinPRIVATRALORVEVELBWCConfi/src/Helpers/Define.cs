@@ -469,11 +469,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers
             FactoryInitializeComplete,
             SyncComplete,
             RebootComplete,
-            Downloading,
-            ConnectionWaiting,
-            Connected,
-            SettingWaiting,
-            SettingCompleted,
         }
 
         public enum BwcStatusError
