@@ -9,8 +9,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
         public string Name;
         public string Description;
         public string IpAddress;
-        public byte[] Ip;
-        public bool IsActive;
 
         public string DisplayText => $"{IpAddress} - {Name}";
     }
