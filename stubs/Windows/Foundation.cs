@@ -44,7 +44,6 @@ namespace Windows.Foundation
             try { return new AsyncOperation<T>(body()); }
             catch (Exception e) { return new AsyncOperation<T>(System.Threading.Tasks.Task.FromException<T>(e)); }
         }
-        public static IAsyncOperation<T> From<T>(T value) => new AsyncOperation<T>(System.Threading.Tasks.Task.FromResult(value));
     }
 }
 
@@ -55,7 +54,6 @@ namespace System
         public static Task AsTask(this IAsyncAction source) => source.Task;
         public static Task AsTask(this IAsyncAction source, CancellationToken token) => source.Task.WaitAsync(token);
         public static Task<T> AsTask<T>(this IAsyncOperation<T> source) => source.Task;
-        public static Task<T> AsTask<T>(this IAsyncOperation<T> source, CancellationToken token) => source.Task.WaitAsync(token);
         public static TaskAwaiter GetAwaiter(this IAsyncAction source) => source.Task.GetAwaiter();
         public static TaskAwaiter<T> GetAwaiter<T>(this IAsyncOperation<T> source) => source.Task.GetAwaiter();
     }
