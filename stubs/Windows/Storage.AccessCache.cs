@@ -19,7 +19,6 @@ namespace Windows.Storage
 
         public string LocalAppData => Root;
         public string ProgramData => Path.Combine(Root, "ProgramData");
-        public string RoamingAppData => Path.Combine(Root, "Roaming");
     }
 }
 
@@ -58,11 +57,6 @@ namespace Windows.Storage.AccessCache
                 var entries = Read();
                 if (entries.Remove(token)) Write(entries);
             }
-        }
-
-        public bool ContainsItem(string token)
-        {
-            lock (_lock) return Read().ContainsKey(token);
         }
 
         public IAsyncOperation<StorageFile> GetFileAsync(string token) => StorageFile.GetFileFromPathAsync(PathOf(token));
