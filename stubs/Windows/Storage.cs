@@ -9,7 +9,7 @@ using Windows.Foundation;
 
 namespace Windows.Storage
 {
-    public enum CreationCollisionOption { GenerateUniqueName = 0, ReplaceExisting = 1, FailIfExists = 2, OpenIfExists = 3 }
+    public enum CreationCollisionOption { ReplaceExisting = 1, FailIfExists = 2 }
 
     public interface IStorageItem
     {
@@ -66,9 +66,6 @@ namespace Windows.Storage
         public IAsyncOperation<StorageFolder> GetFolderAsync(string name)
             => GetFolderFromPathAsync(System.IO.Path.Combine(Path, name));
 
-        public IAsyncOperation<IReadOnlyList<StorageFile>> GetFilesAsync()
-            => Async.Run(() => Task.FromResult<IReadOnlyList<StorageFile>>(Directory.GetFiles(Path).OrderBy(p => p).Select(StorageFile.At).ToList()));
-
         private string Create(string name, CreationCollisionOption options, Func<string, bool> exists, Action<string> create)
         {
             var path = System.IO.Path.Combine(Path, name);
@@ -76,18 +73,8 @@ namespace Windows.Storage
             {
                 switch (options)
                 {
-                    case CreationCollisionOption.OpenIfExists:
-                        return path;
                     case CreationCollisionOption.FailIfExists:
                         throw new IOException($"{path} already exists.");
-                    case CreationCollisionOption.GenerateUniqueName:
-                        var stem = System.IO.Path.GetFileNameWithoutExtension(name);
-                        var ext = System.IO.Path.GetExtension(name);
-                        for (var i = 2; exists(path); i++)
-                        {
-                            path = System.IO.Path.Combine(Path, $"{stem} ({i}){ext}");
-                        }
-                        break;
                     case CreationCollisionOption.ReplaceExisting:
                         if (Directory.Exists(path)) Directory.Delete(path, true); else File.Delete(path);
                         break;
