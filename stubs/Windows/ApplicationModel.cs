@@ -57,8 +57,6 @@ namespace Windows.ApplicationModel.Resources
 
         public static ResourceLoader GetForViewIndependentUse() => new ResourceLoader(Load("Resources"));
 
-        public static ResourceLoader GetForCurrentView() => GetForViewIndependentUse();
-
         public string GetString(string resource)
             => _strings.TryGetValue(resource.Replace('/', '.'), out var value) ? value : "";
 
