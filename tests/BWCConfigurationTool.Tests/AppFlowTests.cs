@@ -177,7 +177,7 @@ namespace BWCConfigurationTool.Tests
         {
             var view = AppStart();
             var line = $"log line {Guid.NewGuid()}";
-            AppLogger.Info(line);
+            AppLogger.Error(line);
             var dir = Directory.CreateTempSubdirectory("bwc-log-").FullName;
             using var vm = new ToolSettingLogViewModel();
 

@@ -58,8 +58,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers
             }
         }
 
-        public static void Info(string message) => _log.Info(message);
-
         public static void Error(string message) => _log.Error(message);
 
         public static void Error(string message, Exception exception) => _log.Error(message, exception);
