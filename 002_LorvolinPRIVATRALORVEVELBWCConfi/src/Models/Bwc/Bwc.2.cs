@@ -310,6 +310,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             AppLogger.Debug("Getting IP address of selected NIC.");
             var sourceIp = "";
             _nic = App.Container.Resolve<INic>();
+            _nicInfoList.Clear();
             _nic.GetNicList(true).ForEach(nic => _nicInfoList.Add(nic));
 
             var selectedMac = _setting.NetworkInterface.ToString();
@@ -323,7 +324,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             }
 
             var destIp = BitConverter.ToInt32(IpAddress.GetAddressBytes(), 0);
-            var srcIp = BitConverter.ToInt32(IPAddress.Parse(sourceIp).GetAddressBytes(), 0);
+            var srcIp = string.IsNullOrEmpty(sourceIp) ? 0 : BitConverter.ToInt32(IPAddress.Parse(sourceIp).GetAddressBytes(), 0);
             var macAddr = new byte[6];
             var macAddrLen = macAddr.Length;
             SendARP(destIp, srcIp, macAddr, ref macAddrLen);
