@@ -147,7 +147,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     if (HardwareVersion == "V2")
                     {
                         // biosリプログラム
-                        bool ret = await _connectionController.BiosReprogram(1, token);
+                        result = await _connectionController.BiosReprogram(1, token);
                     }
                     if (result)
                     {
@@ -188,7 +188,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     if (HardwareVersion == "V2")
                     {
                         // biosリプログラム
-                        bool ret = await _connectionController.BiosReprogram(1, token);
+                        result = await _connectionController.BiosReprogram(1, token);
                     }
                     if (result)
                     {
@@ -285,6 +285,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
             {
                 _logger.WriteErrorLog($"コンフィグ設定ファイル取り込み処理で例外が発生しました", ex);
                 _logger.LogMethodExecute($"コンフィグ設定ファイル取り込み処理失敗 {ex.Message}");
+                //ダメだったらコンフィグを戻す
+                _ = await Config.RegistConfig(files);
             }
         }
 
