@@ -204,7 +204,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     {
                         AppLogger.Error($"IpSetup error.", exception);
                     });
-                    progress?.Report(0.6f);
+                    progress?.Report(0.3f);
                     await CommonExtensions.TaskWait(2000, new Progress<float>(value => progress?.Report(0.3f + 0.7f * value)), token);
                 }
                 finally
@@ -273,14 +273,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     }
                 }
             }
-            await Task.WhenAll(tasks);
+            await Task.WhenAll(tasks).ConfigureAwait(false);
         }
 
         #region IDisposable Support
 
         public bool IsDisposed { get; private set; }
 
-        public async void Dispose()
+        public void Dispose()
         {
             _operationCancelTokenSource.Cancel();
             foreach (var item in _backgroundCancelTokenSourceList.ToArray())
@@ -289,7 +289,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 item.Dispose();
             }
 
-            await ClearBwcList(false, new CancellationToken(), null);
+            try
+            {
+                ClearBwcList(false, new CancellationToken(), null).GetAwaiter().GetResult();
+            }
+            catch (Exception e)
+            {
+                AppLogger.Error($"Dispose error.", e);
+            }
             IsDisposed = true;
         }
         #endregion IDisposable Support
