@@ -31,7 +31,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 detectionTasks.Add(Task.Run(async () =>
                 {
                     await GetBwcInformation(bwc, token);
-                    progress.Report(0.2f + (++completedCount / (float)detectedBwcList.Count) * 0.8f);
+                    progress.Report(0.2f + (Interlocked.Increment(ref completedCount) / (float)detectedBwcList.Count) * 0.8f);
                 }));
             }
             await Task.WhenAll(detectionTasks);
