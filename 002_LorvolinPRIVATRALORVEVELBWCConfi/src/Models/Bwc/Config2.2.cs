@@ -200,7 +200,6 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     get => _sw;
                     set
                     {
-                        _sw = _sw == "UEMS2" || _sw == "CloUDE" ? "UEMS2" : "UEMS1";
                         SetProperty(ref _sw, value);
                     }
                 }
