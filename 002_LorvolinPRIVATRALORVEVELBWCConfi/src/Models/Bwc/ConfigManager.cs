@@ -177,12 +177,13 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                 }
                 overwrite?.Backup(this);
 
-                _oldConfigs.Clear();
-                _oldConfigs.AddRange(configs.Select(config => new Tuple<string, string>(config.Item1, DecryptConfig(config.Item2))));
-                if (!await Deserialize(_oldConfigs))
+                var newConfigs = configs.Select(config => new Tuple<string, string>(config.Item1, DecryptConfig(config.Item2))).ToList();
+                if (!await Deserialize(newConfigs))
                 {
                     return false;
                 }
+                _oldConfigs.Clear();
+                _oldConfigs.AddRange(newConfigs);
 
                 if (overwrite != null)
                 {
