@@ -32,7 +32,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server
 
         ~DbManager()
         {
-            Dispose();
+            Dispose(false);
         }
 
         /// <summary>Server一覧</summary>
@@ -53,6 +53,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server
         /// <summary>リソース開放</summary>
         public void Dispose()
         {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        private void Dispose(bool disposing)
+        {
+            if (!disposing) return;
+
             // Disposes the shared token source and every server wrapper, then empties the list;
             // IsDisposed is set last, so the guards in other methods only trip after this cleanup.
             _operationCancelTokenSource.Dispose();
