@@ -68,6 +68,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Server
         public void Dispose()
         {
             Interface?.Dispose();
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>
