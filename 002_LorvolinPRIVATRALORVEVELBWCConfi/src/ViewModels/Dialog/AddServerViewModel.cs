@@ -412,6 +412,11 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
                                 isCompleted = await AddUde();
                             }
                         }
+                        catch
+                        {
+                            isCompleted = false;
+                            throw;
+                        }
                         finally
                         {
                             ClearProcessing();
