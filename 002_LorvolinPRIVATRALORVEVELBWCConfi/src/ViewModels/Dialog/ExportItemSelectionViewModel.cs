@@ -61,6 +61,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
         public void Dispose()
         {
             _disposables.Dispose();
+            _autoResetEvent.Dispose();
         }
     }
 }
