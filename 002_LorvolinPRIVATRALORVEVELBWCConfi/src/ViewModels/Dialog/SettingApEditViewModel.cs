@@ -157,7 +157,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Dialog
             // index.
             OkCommand.Subscribe(_ =>
                 {
-                    apConf.TYPE = APConfElement.TYPEList.ElementAtOrDefault(AccessType.Value);
+                    apConf.TYPE = APConfElement.TYPEList.ElementAtOrDefault(AccessType.Value) ?? apConf.TYPE;
                     apConf.Name = Name.Value;
                     apConf.SSID = Ssid.Value;
                     apConf.Key = NetworkKey.Value;
