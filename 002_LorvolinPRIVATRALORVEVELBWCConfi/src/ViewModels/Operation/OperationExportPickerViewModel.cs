@@ -59,7 +59,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
                 // Sorting's Clear on the shared list arrives here.
                 if (x.Action == NotifyCollectionChangedAction.Reset)
                 {
+                    var rows = this.EventList.ToList();
                     this.EventList.Clear();
+                    rows.ForEach(row => row.Dispose());
                     return;
                 }
                 if (x.NewItems is not null)
@@ -151,6 +153,10 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
         public void Dispose()
         {
             this._disposables.Dispose();
+            foreach (var row in this.EventList)
+            {
+                row.Dispose();
+            }
             // Suppressing finalization stops the finalizer from disposing the group a second time.
             GC.SuppressFinalize(this);
         }
