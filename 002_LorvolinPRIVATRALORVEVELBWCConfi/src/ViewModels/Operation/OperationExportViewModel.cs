@@ -358,6 +358,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
       // stops reading and writing them.
       this._disposables.Dispose();
 
+      // Releases the wait handle that guards browsing and exporting.
+      this._autoResetEvent.Dispose();
+
       // Keeps the finalizer from calling Dispose a second time.
       GC.SuppressFinalize(this);
     }
