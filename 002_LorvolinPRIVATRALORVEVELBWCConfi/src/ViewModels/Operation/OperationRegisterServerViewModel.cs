@@ -209,6 +209,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
       // property pipelines and all three command subscriptions.
       _serverInterfaceSubscribe?.Dispose();
       _disposables.Dispose();
+      IsDisposed = true;
 
       GC.SuppressFinalize(this);
     }
