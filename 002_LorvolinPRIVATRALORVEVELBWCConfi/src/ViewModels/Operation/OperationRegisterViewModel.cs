@@ -74,11 +74,13 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
             // Tracks selection in _bwcManager.BwcList through the
             // ToSelectedReadOnlyReactiveProperty helper.
             _isSelectedBwc = _bwcManager.BwcList.ToSelectedReadOnlyReactiveProperty().AddTo(_disposables);
-            // Fires whenever any server's IsConnected changes and rescans the whole list, so one
-            // server going offline keeps the value true while another is still connected.
+            // Fires whenever any server's IsConnected changes or the list changes and rescans the
+            // whole list, so one server going offline keeps the value true while another is still connected.
             _isAnyConnected = ServerList
                 .ObserveElementObservableProperty(x => x.IsConnected)
                 .Select(_ => ServerList.Any(x => x.IsConnected.Value))
+                .Merge(ServerList.CollectionChangedAsObservable()
+                    .Select(_ => ServerList.Any(x => x.IsConnected.Value)))
                 .ToReadOnlyReactiveProperty()
                 .AddTo(_disposables);
             // An empty string means ready. Example: a camera selected but no server connected
@@ -101,7 +103,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
             // Re-evaluated on each add or remove. With 24 servers the command is enabled; adding
             // the 25th disables it, and removing one enables it again.
             AddCommand = ServerList.CollectionChangedAsObservable()
-                .Select(_ => ServerList.Count < 25).ToReactiveCommand()
+                .Select(_ => ServerList.Count < 25).ToReactiveCommand(ServerList.Count < 25)
                 .AddTo(_disposables);
             AddCommand.Subscribe(async () =>
                 {
