@@ -233,6 +233,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
 		public void Dispose()
 		{
 			_disposables.Dispose();
+			_autoResetEvent.Dispose();
 			// Stops a second Dispose call from the finalizer after an explicit dispose. Disposing
 			// a CompositeDisposable again would do nothing in any case.
 			GC.SuppressFinalize(this);
