@@ -350,6 +350,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
         public void Dispose()
         {
             _disposables.Dispose();
+            _autoResetEvent.Dispose();
             GC.SuppressFinalize(this);
         }
 
