@@ -205,6 +205,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // Ends every subscription above, so the row stops following ApConf and the commands
             // stop acting.
             _disposables.Dispose();
+            _autoResetEvent.Dispose();
             GC.SuppressFinalize(this);
         }
     }
