@@ -226,9 +226,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 .Select(x => x?.Cast<string>()?.FirstOrDefault().ToLocalized())
                 .ToReadOnlyReactiveProperty()
                 .AddTo(_disposables);
-            // The STATIC check here looks up `UdeDhcp`'s index in `APLANElement.modeList`, so the
-            // flag follows whatever entry that list holds at that index.
-            IsUdeStatic = UdeDhcp.Select(x => Config2.NetworkSettingsElement.APLANElement.modeList.ElementAtOrDefault(x) == "STATIC").ToReadOnlyReactiveProperty().AddTo(_disposables);
+            // The STATIC check here looks up `UdeDhcp`'s index in `NetworkSettingsElement.modeList`,
+            // the same list the mode index and the validators use.
+            IsUdeStatic = UdeDhcp.Select(x => Config2.NetworkSettingsElement.modeList.ElementAtOrDefault(x) == "STATIC").ToReadOnlyReactiveProperty().AddTo(_disposables);
             // Re-runs the UDE IP and mask validators on each mode change, for the same reason as
             // in the server block.
             UdeDhcp.Subscribe(_ =>
@@ -268,8 +268,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
                 .Select(x => x?.Cast<string>()?.FirstOrDefault().ToLocalized())
                 .ToReadOnlyReactiveProperty()
                 .AddTo(_disposables);
-            // As with UDE, the STATIC flag looks up the index in `APLANElement.modeList`.
-            IsVpuStatic = VpuDhcp.Select(x => Config2.NetworkSettingsElement.APLANElement.modeList.ElementAtOrDefault(x) == "STATIC").ToReadOnlyReactiveProperty().AddTo(_disposables);
+            // As with UDE, the STATIC flag looks up the index in `NetworkSettingsElement.modeList`.
+            IsVpuStatic = VpuDhcp.Select(x => Config2.NetworkSettingsElement.modeList.ElementAtOrDefault(x) == "STATIC").ToReadOnlyReactiveProperty().AddTo(_disposables);
             VpuDhcp.Subscribe(_ =>
             {
                 VpuIp.ForceValidate();
