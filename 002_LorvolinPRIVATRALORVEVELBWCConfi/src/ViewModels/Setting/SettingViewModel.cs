@@ -277,6 +277,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // Disposes every subscription and derived property added to _disposables, including
             // both command handlers.
             _disposables.Dispose();
+            _autoResetEvent.Dispose();
             GC.SuppressFinalize(this);
         }
 
