@@ -78,6 +78,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.ToolSetti
         public void Dispose()
         {
             _disposables.Dispose();
+            _autoResetEvent.Dispose();
             GC.SuppressFinalize(this);
         }
     }
