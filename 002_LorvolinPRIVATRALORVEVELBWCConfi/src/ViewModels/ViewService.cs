@@ -14,6 +14,7 @@ using Lorvolin.PRIVATRA.LORVEVEL.ServerInterfaceLibrary;
 using System;
 using System.Collections.Generic;
 using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
 using System.Threading.Tasks;
 using Unity;
 using Unity.Lifetime;
@@ -78,7 +79,8 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels
         {
             var picker = new FileSavePicker
             {
-                SuggestedStartLocation = PickerLocationId.DocumentsLibrary
+                SuggestedStartLocation = PickerLocationId.DocumentsLibrary,
+                SuggestedFileName = name
             };
             switch (mode)
             {
@@ -329,7 +331,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels
 
         private async Task Navigate(Type page)
         {
-            var wait = Observable.FromEventPattern<NavigationEventArgs>(Window.Current.Content as Frame, nameof(Frame.Navigated)).Take(1);
+            var wait = Observable.FromEventPattern<NavigationEventArgs>(Window.Current.Content as Frame, nameof(Frame.Navigated)).Take(1).ToTask();
             (Window.Current.Content as Frame).Navigate(page);
             await wait;
         }
