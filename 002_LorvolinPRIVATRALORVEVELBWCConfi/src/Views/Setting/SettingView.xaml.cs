@@ -7,6 +7,7 @@ using Windows.UI.Text;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media;
+using Windows.UI.Xaml.Navigation;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
 using static Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers.CommonExtensions;
@@ -66,6 +67,19 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
                     item.SelectsOnInvoked = x || NavigationView.SelectedItem == item;
                 }
             });
+        }
+
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            base.OnNavigatedTo(e);
+            SystemNavigationManagerPreview.GetForCurrentView().CloseRequested -= SettingPage_CloseRequested;
+            SystemNavigationManagerPreview.GetForCurrentView().CloseRequested += SettingPage_CloseRequested;
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            SystemNavigationManagerPreview.GetForCurrentView().CloseRequested -= SettingPage_CloseRequested;
+            base.OnNavigatedFrom(e);
         }
 
         /// <summary>
@@ -148,7 +162,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Views.Setting
                     Grid grid = (Grid)obj;
                     grid.Height = Double.NaN;
                 }
-                obj = VisualTreeHelper.GetChild(obj, 0);
+                obj = VisualTreeHelper.GetChildrenCount(obj) > 0 ? VisualTreeHelper.GetChild(obj, 0) : null;
             }
         }
 
