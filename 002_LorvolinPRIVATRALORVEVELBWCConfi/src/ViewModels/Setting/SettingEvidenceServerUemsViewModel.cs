@@ -136,6 +136,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // Ends the name observables and both command subscriptions together.
             _disposables.Dispose();
             _autoResetEvent.Dispose();
+            IsDisposed = true;
             GC.SuppressFinalize(this);
         }
     }

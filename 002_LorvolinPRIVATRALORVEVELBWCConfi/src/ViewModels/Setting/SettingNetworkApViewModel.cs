@@ -206,6 +206,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Setting
             // stop acting.
             _disposables.Dispose();
             _autoResetEvent.Dispose();
+            IsDisposed = true;
             GC.SuppressFinalize(this);
         }
     }
