@@ -387,6 +387,9 @@ namespace BWCConfigurationTool.Tests
 
             Assert.False(await target.RegistConfig(files.Where(x => !x.Item1.StartsWith("config2")).ToList()));
             Assert.Equal("CAM-A", target.Config2.SystemSettings.CameraID);
+            target.Config2.SystemSettings.CameraID = "CAM-EDIT";
+            Assert.True(await target.RevertConfig());   // the refused set did not become the revert point
+            Assert.Equal("CAM-A", target.Config2.SystemSettings.CameraID);
         }
 
         [Fact]

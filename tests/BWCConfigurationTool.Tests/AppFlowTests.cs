@@ -304,6 +304,10 @@ namespace BWCConfigurationTool.Tests
             db.DisconnectAll();
             await Until(() => !vm.RegisterCommand.CanExecute());
             Assert.False(vm.RegisterCommand.CanExecute());
+
+            for (var i = 1; i < 25; i++) db.Add(Resolve<IFactory>().CreateUemsDb($@"HOST\UEMS{i}", "UemsDb", "", ""));
+            using var full = new OperationRegisterViewModel();
+            Assert.False(full.AddCommand.CanExecute());   // 25 servers stored: no more may be added
         }
 
         [Fact]
