@@ -1,5 +1,5 @@
 /*
- * Tells whether an IPv4 address is in use on the local network, for the IP assignment (BwcManager.6
+ * Tells whether an IPv4 address is in use on the local network, for the IP assignment (BwcManager.Lifetime
  * GetUnusedIpAddress). On Windows the address is asked with SendARP (iphlpapi), a reply meaning in use; elsewhere
  * the kernel's neighbour table (/proc/net/arp) is read.
  */

@@ -1,7 +1,7 @@
 // Left out of the build (see README): the members of Bwc.cs written against a camera command API that exists
 // nowhere (ReceiverError, BwcConnectError, Command*, task_connectiong, OfficerList, ...), moved here unchanged.
-// The built versions of these jobs go through 001 IController: Bwc.4 (Connect, Disconnect, Authenticate),
-// Bwc.5 (FactoryReset, Reboot), Bwc.6 (SetNwId, SetPassword, SdCardInitialize, SyncDate), Bwc.7 (UpdateListData).
+// The built versions of these jobs go through 001 IController: Bwc.Connection (Connect, Disconnect, Authenticate),
+// Bwc.CommandsAndExport (FactoryReset, Reboot), Bwc.SetupAndUpdate (SetNwId, SetPassword, SdCardInitialize, SyncDate), Bwc.ListData (UpdateListData).
 using log4net;
 using Microsoft.Toolkit.Uwp.UI.Controls.DataGridInternal;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;

@@ -1,6 +1,6 @@
 // Left out of the build (see README): BwcManager.cs's UpdateCheckBwcConfig (written against members that exist nowhere:
 // ISetting.SetBwcConfigVersions/SelectedConfigVersion, IBwc.UpdateConfig(string)/ResetStatus) and ExportBwcConfigMain
-// (an uncalled alternative of BwcOperationExport, which is BwcManager.3's ExportBwc), moved here unchanged.
+// (an uncalled alternative of BwcOperationExport, which is BwcManager.OperationsAndExport's ExportBwc), moved here unchanged.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,6 +1,6 @@
-// Left out of the build (see README): Bwc.5's explicit IBwc.ExportLogAndSetting, moved here unchanged. It is written
+// Left out of the build (see README): Bwc.CommandsAndExport's explicit IBwc.ExportLogAndSetting, moved here unchanged. It is written
 // against an API that exists nowhere (IController.GetLogFile, EventType, FSUtility, BWCData); the built
-// ExportLogAndSetting in Bwc.5.cs takes the camera's configs and logs through 001 GetConfigAndLog.
+// ExportLogAndSetting in Bwc.CommandsAndExport.cs takes the camera's configs and logs through 001 GetConfigAndLog.
 using log4net;
 using Microsoft.Win32;
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;

@@ -1,4 +1,4 @@
-// Left out of the build (see README): Bwc.4's Dispose(CancellationToken), an alternative to Bwc.cs DisposeAsync
+// Left out of the build (see README): Bwc.Connection's Dispose(CancellationToken), an alternative to Bwc.cs DisposeAsync
 // (IBwc), moved here unchanged. The built DisposeAsync carries over its 001 Disconnect call.
 using System;
 using System.Threading;

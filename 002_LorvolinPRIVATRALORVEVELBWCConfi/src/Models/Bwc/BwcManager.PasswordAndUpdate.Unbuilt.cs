@@ -1,4 +1,4 @@
-// Left out of the build (see README): BwcManager.5's RegistrationBwc, never called and written against an API that
+// Left out of the build (see README): BwcManager.PasswordAndUpdate's RegistrationBwc, never called and written against an API that
 // exists nowhere (IBwc.DeviceInfo/RegistrationWait, DetectData.Model/CosMacAddress/CosIp, FwConverterCui,
 // ProcessResult, CommandFailed, IpEasy, destIp/srcIp), and the SendARP wrapper only it calls, moved here unchanged.
 using System;

@@ -1,5 +1,5 @@
-// Left out of the build (see README): BwcManager.2's SendBwcInformation (an alternative of BwcOperationRegistToBes,
-// BwcManager.4's RegistBwc, which carries over its per-camera body) and GetBwcEventLists, both written against
+// Left out of the build (see README): BwcManager.PerCamera's SendBwcInformation (an alternative of BwcOperationRegistToBes,
+// BwcManager.MaintenanceOperations's RegistBwc, which carries over its per-camera body) and GetBwcEventLists, both written against
 // members that exist nowhere (Logger, NeverRegisteredBwcCount, IsAnyServerConnected, ServerList, IBwc.RegisterType,
 // RegisterType, BwcManager.EventList), moved here unchanged.
 using Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Helpers;
