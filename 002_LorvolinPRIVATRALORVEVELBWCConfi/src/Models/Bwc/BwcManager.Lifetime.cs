@@ -70,7 +70,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     return;
                 }
 
-                await CommonExtensions.TaskWait(600000, progress, token);
+                await CommonExtensions.TaskWait(UPDATEREBOOT_WAITTIME_MS, progress, token);
 
                 var connectParam = await _ipSetup.Open(_setting.NetworkInterface);
                 using (connectParam)

@@ -103,7 +103,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
             // Re-evaluated on each add or remove. With 24 servers the command is enabled; adding
             // the 25th disables it, and removing one enables it again.
             AddCommand = ServerList.CollectionChangedAsObservable()
-                .Select(_ => ServerList.Count < 25).ToReactiveCommand(ServerList.Count < 25)
+                .Select(_ => ServerList.Count < Define.REGISTER_SERVER_MAX).ToReactiveCommand(ServerList.Count < Define.REGISTER_SERVER_MAX)
                 .AddTo(_disposables);
             AddCommand.Subscribe(async () =>
                 {
