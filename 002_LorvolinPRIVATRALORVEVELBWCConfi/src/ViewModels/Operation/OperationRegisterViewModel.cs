@@ -77,10 +77,9 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.ViewModels.Operation
             // Fires whenever any server's IsConnected changes or the list changes and rescans the
             // whole list, so one server going offline keeps the value true while another is still connected.
             _isAnyConnected = ServerList
-                .ObserveElementObservableProperty(x => x.IsConnected)
+                .ObserveElementObservableProperty(x => x.IsConnected).ToUnit()
+                .Merge(ServerList.CollectionChangedAsObservable().ToUnit())
                 .Select(_ => ServerList.Any(x => x.IsConnected.Value))
-                .Merge(ServerList.CollectionChangedAsObservable()
-                    .Select(_ => ServerList.Any(x => x.IsConnected.Value)))
                 .ToReadOnlyReactiveProperty()
                 .AddTo(_disposables);
             // An empty string means ready. Example: a camera selected but no server connected
