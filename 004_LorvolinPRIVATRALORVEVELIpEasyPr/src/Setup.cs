@@ -139,11 +139,21 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary
                 _recvUdp  = new UdpClient(Define.UDP_LOCAL_PORT);
                 // The send socket is bound to the local adapter's IPv4 address found by MAC, so
                 // broadcasts leave through that adapter; Connect fixes the broadcast destination
-                // so SendCommandAsync needs no endpoint.
-                _sendUdp = new UdpClient(new IPEndPoint(GetIpAddress(macAddress), Define.UDP_REMOTE_PORT))
+                // so SendCommandAsync needs no endpoint. When the MAC has no adapter or no IPv4
+                // address, the receive socket is closed again, so a later Open starts afresh.
+                try
                 {
-                    EnableBroadcast = true,
-                };
+                    _sendUdp = new UdpClient(new IPEndPoint(GetIpAddress(macAddress), Define.UDP_REMOTE_PORT))
+                    {
+                        EnableBroadcast = true,
+                    };
+                }
+                catch
+                {
+                    _recvUdp.Dispose();
+                    _recvUdp = null;
+                    throw;
+                }
                 _sendUdp.Connect(new IPEndPoint(Define.UDP_REMOTE_SEND_ADDRESS, Define.UDP_REMOTE_SEND_PORT));
                 StartReceiver(_taskCancelTokenSource.Token);
             }
@@ -448,7 +458,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary
             // Runs on a worker thread because CountdownEvent.Wait blocks. The local handler
             // records a packet from the target MAC and signals once; later matches only overwrite
             // recvPacket. Wait returns on the signal or after SETUPIP_RECV_TIMEOUT_MS, leaving
-            // null on timeout, and after either the handler is unsubscribed.
+            // null on timeout, and after either, or a cancel, the handler is unsubscribed.
             return Task.Run(
                 () =>
                 {
@@ -467,8 +477,14 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.IpEasyProtocolLibrary
                     }
 
                     _receiveEvent += Receive;
-                    countdown.Wait(Define.SETUPIP_RECV_TIMEOUT_MS, token);
-                    _receiveEvent -= Receive;
+                    try
+                    {
+                        countdown.Wait(Define.SETUPIP_RECV_TIMEOUT_MS, token);
+                    }
+                    finally
+                    {
+                        _receiveEvent -= Receive;
+                    }
                     return recvPacket;
                 },
                 token);

@@ -39,6 +39,8 @@ namespace BWCConfigurationTool.Tests
             using var other = new IpEasyResponder(IPAddress.Parse("127.0.0.4"), Mac(4), "SN0004", "1.04") { Model = "BWC3000" };
             using var setup = new Setup();
             var found = new ConcurrentDictionary<string, DetectData>();
+            // An adapter that is not on this machine (one taken out since it was chosen) fails; choosing again works.
+            await Assert.ThrowsAnyAsync<ArgumentException>(() => setup.Open(Mac(9)));
             using (await setup.Open(LoopbackMac))
             {
                 Assert.Equal(ErrorCode.None, await setup.Start(d => found[d.SerialNumber] = d, CancellationToken.None));
@@ -84,6 +86,26 @@ namespace BWCConfigurationTool.Tests
             finally
             {
                 (Define.SETUPIP_RECV_TIMEOUT_MS, Define.SETUPIP_SEND_INTERVAL_MS) = (wait, interval);
+            }
+        }
+
+        [Fact]
+        public async Task SetupIpCancelledWhileWaitingLeavesDetectionWorking()
+        {
+            using var setup = new Setup();
+            using (await setup.Open(LoopbackMac))
+            {
+                using (var cancel = new CancellationTokenSource(200))
+                {
+                    Assert.False(await setup.SetupIp(Mac(10), IPAddress.Parse("127.0.0.11"), IPAddress.Parse("255.0.0.0"), cancel.Token));
+                }
+                using var cam = new IpEasyResponder(IPAddress.Parse("127.0.0.10"), Mac(10), "SN0010", "1.10");
+                var found = new ConcurrentDictionary<string, DetectData>();
+                Exception error = null;
+                Assert.Equal(ErrorCode.None, await setup.Start(d => found[d.SerialNumber] = d, CancellationToken.None, e => error = e));
+                setup.Stop();
+                Assert.Contains("SN0010", found.Keys);
+                Assert.Null(error);
             }
         }
 
