@@ -83,6 +83,13 @@ namespace BWCConfigurationTool.Tests
             Assert.Equal(dir, loaded.ExportOutputFolder.Path);
             Assert.Null(loaded.ExportMainOutputFolder);
             Assert.Equal(("127.0.0.1", "area1"), (loaded.SQLConnection.Single().UDEAddress, loaded.SQLConnection.Single().UDEBoArea));
+
+            // A copy into a folder that holds one from an earlier save is replaced.
+            var outputDir = await StorageFolder.GetFolderFromPathAsync(dir);
+            setting.SaveConfiguration(null, outputDir);
+            setting.Language = "ja-JP";
+            setting.SaveConfiguration(null, outputDir);
+            Assert.Contains("ja-JP", File.ReadAllText(Directory.GetFiles(dir, "*SettingsForApp.config").Single()));
         }
 
         [Fact]

@@ -635,7 +635,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models
                 if (outputDir != null)
                 {
                     var outFileName = Path.GetFileName(_bwcConfigurationToolv2_Config);
-                    var file = outputDir.CreateFileAsync(outFileName).AsTask().Result;
+                    var file = outputDir.CreateFileAsync(outFileName, CreationCollisionOption.ReplaceExisting).AsTask().Result;
                     FileIO.WriteTextAsync(file, File.ReadAllText(_bwcConfigurationToolv2_Config)).AsTask().Wait();
                 }
                     
