@@ -124,7 +124,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
         /// <param name="progress"></param>
         /// <param name="token"></param>
         /// <returns></returns>
-        private async Task OperationExecFirmUpdateAsync(Windows.Storage.IStorageFile firmware, IProgress<float> progress, CancellationToken token)
+        private async Task<bool> OperationExecFirmUpdateAsync(Windows.Storage.IStorageFile firmware, IProgress<float> progress, CancellationToken token)
         {
             var result = true;
             var login = new Progress<float>(value => progress.Report(value * 2 / 5));
@@ -206,6 +206,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                     result = false;
                     break;
             }
+            return result;
         }
 
         /// <summary>
