@@ -1,6 +1,7 @@
 // Left out of the build (see README): BwcManager.PasswordAndUpdate's RegistrationBwc, never called and written against an API that
 // exists nowhere (IBwc.DeviceInfo/RegistrationWait, DetectData.Model/CosMacAddress/CosIp, FwConverterCui,
-// ProcessResult, CommandFailed, IpEasy, destIp/srcIp), and the SendARP wrapper only it calls, moved here unchanged.
+// ProcessResult, CommandFailed, IpEasy, destIp/srcIp), and the SendARP wrapper only it calls, moved here unchanged
+// but for the wrapper's success test: SendARP returns 0 (NO_ERROR) when the address answered.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -131,7 +132,7 @@ namespace Lorvolin.PRIVATRA.LORVEVEL.BWCConfigurationToolv2.Models.Bwc
                             IPAddress.HostToNetworkOrder(destIp),
                             IPAddress.HostToNetworkOrder(srcIp),
                             macAddr,
-                            ref physicalAddrLen) != 0;
+                            ref physicalAddrLen) == 0;
                 });
         }
     }
